@@ -1684,7 +1684,7 @@ namespace Esta12
         /// <summary>
         /// Sets JustPrice and the Analysis flag on the estimate item for this subsection and
         /// occurrence. For the EstItems table, AgreedPrice is overwritten only while
-        /// GlobalClass.TenderNo is empty. Other item tables always get both prices.
+        /// GlobalClass.TenderNo is 0 (no bidder agreed). Other item tables always get both prices.
         /// </summary>
         private void updateInEstItems(SqlCeConnection cnMaster, int subID, string ItemID, byte bOccurs, decimal Rate)
         {
@@ -1693,7 +1693,7 @@ namespace Esta12
                 string SQLCommand = "";
                 if (tabItems.Equals("EstItems"))
                 {
-                    if (GlobalClass.TenderNo.Equals(string.Empty))
+                    if (GlobalClass.TenderNo == 0)
                     {
                         SQLCommand = SQLCommand + "UPDATE " + tabItems + " SET JustPrice = @Price, AgreedPrice = @Price ";
                     }

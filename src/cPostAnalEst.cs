@@ -1,0 +1,44 @@
+/*
+ * Re-posts every analysis of the current sub-estimate in the tables GlobalClass routes to, the
+ * deepest sub-analyses first (highest AnalysisLevel), so each parent takes its sub-analyses' new
+ * rates; each item goes through cPostAnal in estimate mode.
+ */
+using System;
+using System.Data;
+using System.Data.SqlServerCe;
+using System.Windows.Forms;
+
+namespace Esta12
+{
+    class cPostAnalEst
+    {
+        public void UpdateAnal(bool postAboveOnes)
+        {
+            try
+            {
+                string strSql = "Select Distinct AnalysisLevel, ItemId, Occurs From " + GlobalClass.tableAnalysis;
+                strSql = strSql + " WHERE SubID = @SubID Order By AnalysisLevel Desc, ItemId";
+                SqlCeCommand cmd = new SqlCeCommand(strSql, GlobalClass.cnEstCurrent);
+                cmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
+                DataTable dt = new DataTable();
+                dt.Load(cmd.ExecuteReader());
+                cmd.Dispose();
+
+                foreach (DataRow dr in dt.Rows)
+                {
+                    cPostAnal obj = new cPostAnal();
+                    obj.blnEstAnalysis = true;
+                    obj.tabAnalysis = GlobalClass.tableAnalysis;
+                    obj.tabItems = GlobalClass.tableEstItems;
+                    obj.tabMaterials = GlobalClass.tableMaterials;
+                    byte occurs = dr["Occurs"].Equals(DBNull.Value) ? (byte)1 : Convert.ToByte(dr["Occurs"]);
+                    obj.UpdateAnal(GlobalClass.cnEstCurrent, GlobalClass.cnEstCurrent, GlobalClass.subID, dr["ItemId"].ToString(), occurs, postAboveOnes);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "UpdateAnal");
+            }
+        }
+    }
+}
