@@ -1,0 +1,16 @@
+/*
+ * Stamp: not yet done; holds only what its callers use.
+ */
+using System.Windows.Forms;
+
+namespace Esta12
+{
+    public partial class frmEstBranch : Form
+    {
+
+        public frmEstBranch()
+        {
+            Text = "Stamp";
+        }
+    }
+}
