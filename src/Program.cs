@@ -1,6 +1,8 @@
 /*
  * Start of the program: sets GlobalClass up (paths, connection strings, the shared connections),
- * runs the master checks every start owes, picks the default schedule and its estimate folder.
+ * runs the master checks every start owes, picks the default schedule and its estimate folder,
+ * registers the customer on the first run, sets the licence flags, logs the user in and runs the
+ * main window.
  */
 using System;
 using System.IO;
@@ -20,6 +22,22 @@ namespace Esta12
             try
             {
                 startUp(Path.GetDirectoryName(Application.ExecutablePath));
+                cRegister reg = new cRegister();
+                if (!reg.customerExists())
+                {
+                    frmRegister frmReg = new frmRegister();
+                    frmReg.ShowDialog();
+                }
+                setLicenceFlags();
+                frmLogin frmLog = new frmLogin();
+                if (frmLog.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+                GlobalClass.strUniK = new ModifyRegistry().ReadReg("KeyInfo");
+                cStart2 cs2 = new cStart2();
+                cs2.doCatch();
+                Application.Run(new frmMain());
             }
             catch (Exception ex)
             {
@@ -44,6 +62,21 @@ namespace Esta12
             cl.doDBNames();
             myDataAccess md = new myDataAccess();
             setDB(md.GetDefaultDB());
+        }
+
+        /// <summary>
+        /// o1s: a customer is registered. v3j: today is not before the last day of use, which is
+        /// then moved to today. k2p is left to cStart.CheckLock, which each module asks.
+        /// </summary>
+        public static void setLicenceFlags()
+        {
+            cRegister reg = new cRegister();
+            GlobalClass.o1s = reg.customerExists();
+            GlobalClass.v3j = GlobalClass.o1s && DateTime.Today >= reg.getPDate();
+            if (GlobalClass.v3j)
+            {
+                reg.updatePDate();
+            }
         }
 
         /// <summary>
