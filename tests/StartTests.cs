@@ -1,0 +1,173 @@
+// The start and the estimate manager: registration, licence flags, login, the main window with
+// the control panel, the schedule picker, new/open/reopen/delete of estimates, the upgrade chain,
+// and a module button while the licence check refuses.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Esta12.Tests
+{
+    public class StartTests
+    {
+        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, Any).Invoke(o, args);
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, Any).GetValue(o);
+        }
+
+        static void Register()
+        {
+            var reg = new frmRegister();
+            reg.txtName.Text = "Works Division";
+            reg.txtAdmnMail.Text = "admin@office.example";
+            reg.bRegister_Click(null, EventArgs.Empty);
+        }
+
+        static frmControlPanel NewEstimate(string name)
+        {
+            var cp = new frmControlPanel();
+            cp.Show();
+            Call(cp, "bNew_Click", null, EventArgs.Empty);
+            Field<ToolStripTextBox>(cp, "txtName").Text = name;
+            Call(cp, "bSave_Click", null, EventArgs.Empty);
+            return cp;
+        }
+
+        [Fact]
+        public void RegistrationSetsTheLicenceFlags()
+        {
+            Env.Start();
+            Program.setLicenceFlags();
+            Assert.False(GlobalClass.o1s);
+            Register();
+            Program.setLicenceFlags();
+            Assert.True(GlobalClass.o1s);
+            Assert.True(GlobalClass.v3j);
+            Assert.Equal(DateTime.Today, new cRegister().getPDate());
+            // A last-use date in the future (the clock set back) fails the date guard.
+            Env.Scalar(GlobalClass.cnEstimate, "Update Customer Set PDate = '2099-01-01 00:00:00'");
+            Program.setLicenceFlags();
+            Assert.False(GlobalClass.v3j);
+        }
+
+        [Fact]
+        public void LoginChecksThePassword()
+        {
+            Env.Start();
+            var login = new frmLogin();
+            login.txtPassword.Text = "wrong";
+            login.bOK_Click(null, EventArgs.Empty);
+            Assert.Equal("I", GlobalClass.userType);
+            Assert.Contains("Login: Wrong password", Env.Messages);
+            login.txtPassword.Text = "USER";
+            login.bOK_Click(null, EventArgs.Empty);
+            Assert.Equal("U", GlobalClass.userType);
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            new myDataAccess().UpdateAdminPassword("secret");
+            login.txtPassword.Text = "secret";
+            login.bOK_Click(null, EventArgs.Empty);
+            Assert.Equal("S", GlobalClass.userType);
+        }
+
+        [Fact]
+        public void MainWindowShowsTheControlPanelAndChangesSchedule()
+        {
+            Env.Start();
+            Env.Scalar(GlobalClass.cnMaster, "Insert Into DBNames (DBID, DisplayName, Path, Defa) Values ('P2012', 'Preliminary 2012', 'Preliminary 2012', 0)");
+            Env.Scalar(GlobalClass.cnMaster, "Create Table ItemsP2012 As Select * From ItemsC2012");
+            var main = new frmMain();
+            main.Show();
+            Assert.IsType<frmControlPanel>(main.MdiChildren.Single());
+            var combo = Field<ToolStripComboBox>(main, "cbDBID");
+            Assert.Equal("C2012", combo.Text);
+            combo.SelectedItem = "P2012";
+            Assert.Equal("P2012", GlobalClass.DBID);
+            Assert.EndsWith("UserData\\Preliminary 2012", GlobalClass.EstPath);
+            Assert.Equal("P2012", new myDataAccess().GetDefaultDB());
+            Assert.IsType<frmControlPanel>(main.MdiChildren.Single(f => !f.IsDisposed));
+            main.Close();
+        }
+
+        [Fact]
+        public void EstimateIsCreatedOpenedReopenedAndDeleted()
+        {
+            Env.Start();
+            var cp = NewEstimate("Road");
+            Assert.Equal("Road", GlobalClass.estName);
+            Assert.Equal(System.Data.ConnectionState.Open, GlobalClass.cnEstCurrent.State);
+            Assert.Equal("Road", Env.Scalar(GlobalClass.cnEstCurrent, "Select EstName From EstNames"));
+            Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is frmEstFormat);
+            // The same name again is refused.
+            Call(cp, "bNew_Click", null, EventArgs.Empty);
+            Field<ToolStripTextBox>(cp, "txtName").Text = "Road";
+            Call(cp, "bSave_Click", null, EventArgs.Empty);
+            Assert.Contains("Estimate Found: Estimate found with the same name, please use another name", Env.Messages);
+            NewEstimate("Bridge").Close();
+            cp.Close();
+            // Reopening the manager reopens the last estimate.
+            GlobalClass.cnEstCurrent.Close();
+            cp = new frmControlPanel();
+            cp.Show();
+            Assert.Equal("Bridge", GlobalClass.estName);
+            Assert.Equal(System.Data.ConnectionState.Open, GlobalClass.cnEstCurrent.State);
+            Env.Answer = DialogResult.Yes;
+            Call(cp, "bDelete_Click", null, EventArgs.Empty);
+            Assert.False(File.Exists(GlobalClass.EstPath.Replace('\\', '/') + "/Bridge"));
+            Assert.Equal("Road", GlobalClass.estName);
+            cp.Close();
+        }
+
+        [Fact]
+        public void UpgradeChainBringsAnOldEstimateUpToDate()
+        {
+            Env.Start();
+            NewEstimate("Old").Close();
+            // An estimate at the oldest stamp lacks what the chain adds: a few of its column groups
+            // and the stamp tables.
+            foreach (string tc in new[] { "EstNames.ContOn", "Forms.quary", "Forms.soil", "Forms.flyash", "Branch.Stamp4", "Branch.Stamp5",
+                "EstMaterials.LeadUnit", "ExtMaterials.LeadUnit", "SubsMaterials.LeadUnit", "EstAnalysis.RType", "ExtAnalysis.RType", "SubsAnalysis.RType" })
+            {
+                Env.Scalar(GlobalClass.cnEstCurrent, "Alter Table " + tc.Replace(".", " Drop Column "));
+            }
+            Env.Scalar(GlobalClass.cnEstCurrent, "Drop Table RepsSigns");
+            Env.Scalar(GlobalClass.cnEstCurrent, "Drop Table Reps");
+            Env.Scalar(GlobalClass.cnEstCurrent, "Drop Table Signs");
+            Env.Scalar(GlobalClass.cnEstCurrent, "Update EstNames Set EstimteNo = ''");
+            GlobalClass.cnEstCurrent.Close();
+            var cp = new frmControlPanel();
+            cp.Show();
+            Assert.Equal("26072014", new cdFormat().getEstimteNo());
+            foreach (string check in new[] { "EstNames.ContOn", "Forms.flyash", "Branch.Stamp5", "SubsAnalysis.RType", "EstMaterials.LeadUnit" })
+            {
+                string[] tc = check.Split('.');
+                Assert.True(1 == Convert.ToInt32(Env.Scalar(GlobalClass.cnEstCurrent,
+                    "Select Count(*) From information_schema.columns Where table_name = '" + tc[0] + "' And column_name = '" + tc[1] + "'")), check);
+            }
+            Assert.True(Convert.ToInt32(Env.Scalar(GlobalClass.cnEstCurrent, "Select Count(*) From RepsSigns")) > 0);
+            Assert.Empty(Env.Messages);
+            cp.Close();
+        }
+
+        [Fact]
+        public void ModuleButtonExitsWhileTheLicenceRefuses()
+        {
+            Env.Start();
+            Register();
+            Program.setLicenceFlags();
+            var cp = NewEstimate("Lic");
+            Call(cp, "bJustBlue_Click", null, EventArgs.Empty);
+            Assert.False(GlobalClass.k2p);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmJust);
+            Assert.NotEqual("J", Env.Scalar(GlobalClass.cnEstCurrent, "Select AAESHA From EstNames"));
+        }
+    }
+}
