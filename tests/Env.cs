@@ -34,7 +34,7 @@ namespace Esta12.Tests
             Directory.CreateDirectory(Path.Combine(dir, "DB"));
             foreach (string f in new[] { "master", "Estimate" })
             {
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DB", f), Path.Combine(dir, "DB", f));
+                File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Env).Assembly.Location), "DB", f), Path.Combine(dir, "DB", f));
             }
             Program.startUp(dir);
             Directory.CreateDirectory(GlobalClass.EstPath.Replace('\\', '/'));

@@ -127,6 +127,33 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void ReportButtonShowsTheEstimateReport()
+        {
+            Env.Start();
+            var cp = NewEstimate("Rep");
+            CrystalDecisions.CrystalReports.Engine.ReportDocument shown = null;
+            var t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is frmShowReport)
+                    {
+                        shown = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "CrystalReportViewer1").ReportSource;
+                        t.Stop();
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            t.Start();
+            Call(cp, "tDetEst_Click", null, EventArgs.Empty);
+            Assert.Equal(@"Reports\estDetIteme.rpt", shown.FileName);
+            Assert.Equal("Abstract of Cost-Original Estimate", shown.ParameterValues["pHead"]);
+            cp.Close();
+        }
+
+        [Fact]
         public void UpgradeChainBringsAnOldEstimateUpToDate()
         {
             Env.Start();
