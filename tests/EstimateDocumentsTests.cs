@@ -248,9 +248,10 @@ namespace Esta12.Tests
             Env.NewEstimate("BOQ");
             AddItems();
             Env.Scalar(GlobalClass.cnEstCurrent, "Update EstNames Set EstDesc = 'Compound wall'");
-            // What tBOQInXls_Click does before the export, here beside the tests.
-            File.Copy(Path.Combine(Dir, "_percBOQ.xls"), Path.Combine(Dir, "percBOQ.xls"), true);
-            new clsExcelLANVIDOR().xlBOQPercRate();
+            // The control panel's button copies the template beside the program and fills the copy.
+            var cp = new frmControlPanel();
+            MethodInfo boq = typeof(frmControlPanel).GetMethod("tBOQInXls_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+            boq.Invoke(cp, new object[] { null, EventArgs.Empty });
             ISheet sh = Sheet("percBOQ.xls");
             Assert.Equal("Name of work:", sh.GetRow(1).GetCell(0).StringCellValue);
             Assert.Equal("Compound wall", sh.GetRow(1).GetCell(1).StringCellValue);
@@ -263,10 +264,17 @@ namespace Esta12.Tests
             Assert.Equal("Amount quoted", Cell(sh.GetRow(total.RowNum + 2), 2));
             Assert.StartsWith("Excel: Saved as", Env.Messages.Single());
 
-            // The control panel's button without the template beside the program.
-            Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "_percBOQ.xls")));
-            var cp = new frmControlPanel();
-            typeof(frmControlPanel).GetMethod("tBOQInXls_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cp, new object[] { null, EventArgs.Empty });
+            // Without the template beside the program nothing is exported.
+            string template = Path.Combine(Dir, "_percBOQ.xls");
+            File.Move(template, template + ".away");
+            try
+            {
+                boq.Invoke(cp, new object[] { null, EventArgs.Empty });
+            }
+            finally
+            {
+                File.Move(template + ".away", template);
+            }
             Assert.Equal("_percBOQ.xls: Format File _percBOQ.xls is missing", Env.Messages.Last());
             cp.Dispose();
         }
