@@ -21,7 +21,7 @@ namespace Esta12 {
             try {
                 SqlCeCommand cmd = new SqlCeCommand();
                 cmd.CommandText = "Select Tenderer From EstNames";
-                cmd.Connection = GlobalClass.cnEstimate;
+                cmd.Connection = GlobalClass.cnEstCurrent;
                 TName = cmd.ExecuteScalar().ToString();
                 cmd.Dispose();
             } catch (Exception ex) {

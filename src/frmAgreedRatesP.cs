@@ -1,13 +1,11 @@
 /*
- * Agreed rates (percentage): not yet done; holds only what its callers use.
+ * The agreement of a percentage tender: the same screen as frmAgreedRates, whose agreed rates
+ * here are the estimate rates changed by the agreed bidder's percentage.
  */
-using System.Windows.Forms;
-
 namespace Esta12
 {
-    public partial class frmAgreedRatesP : Form
+    public class frmAgreedRatesP : frmAgreedRates
     {
-
         public frmAgreedRatesP()
         {
             Text = "Agreed rates (percentage)";

@@ -258,7 +258,7 @@ namespace Esta12
                 loadStamps("101");
                 setStamps1to3();
                 r.SetParameterValue("pStamp1", stamp1);
-                r.SetParameterValue("pStamp3", stamp2);
+                r.SetParameterValue("pStamp2", stamp2);
                 r.SetParameterValue("pStamp3", stamp3);
 
                 CrystalReportViewer1.ReportSource = r;

@@ -1,0 +1,289 @@
+namespace Esta12
+{
+    partial class frmTenderers
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.bAdd = new System.Windows.Forms.ToolStripButton();
+            this.bUpdate = new System.Windows.Forms.ToolStripButton();
+            this.bDelete = new System.Windows.Forms.ToolStripButton();
+            this.bTotal = new System.Windows.Forms.ToolStripButton();
+            this.bComp = new System.Windows.Forms.ToolStripButton();
+            this.bLowest = new System.Windows.Forms.ToolStripButton();
+            this.bNIT = new System.Windows.Forms.ToolStripButton();
+            this.bBack = new System.Windows.Forms.ToolStripButton();
+            this.lblNameOfWork = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.cbCompany = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txtName = new System.Windows.Forms.TextBox();
+            this.txtAddress = new System.Windows.Forms.TextBox();
+            this.txtPhone = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtEnhance = new System.Windows.Forms.TextBox();
+            this.rbAnalysis = new System.Windows.Forms.RadioButton();
+            this.rbFactor = new System.Windows.Forms.RadioButton();
+            this.txtFactor = new System.Windows.Forms.TextBox();
+            this.dgTenderers = new System.Windows.Forms.DataGridView();
+            this.dgRates = new System.Windows.Forms.DataGridView();
+            this.toolStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgTenderers)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgRates)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.bAdd,
+            this.bUpdate,
+            this.bDelete,
+            this.bTotal,
+            this.bComp,
+            this.bLowest,
+            this.bNIT,
+            this.bBack});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(982, 25);
+            this.toolStrip1.TabIndex = 0;
+            // 
+            // bAdd
+            // 
+            this.bAdd.Name = "bAdd";
+            this.bAdd.Text = "Add";
+            this.bAdd.Click += new System.EventHandler(this.bAdd_Click);
+            // 
+            // bUpdate
+            // 
+            this.bUpdate.Name = "bUpdate";
+            this.bUpdate.Text = "Update";
+            this.bUpdate.Click += new System.EventHandler(this.bUpdate_Click);
+            // 
+            // bDelete
+            // 
+            this.bDelete.Name = "bDelete";
+            this.bDelete.Text = "Delete";
+            this.bDelete.Click += new System.EventHandler(this.bDelete_Click);
+            // 
+            // bTotal
+            // 
+            this.bTotal.Name = "bTotal";
+            this.bTotal.Text = "Total && Rank";
+            this.bTotal.Click += new System.EventHandler(this.bTotal_Click);
+            // 
+            // bComp
+            // 
+            this.bComp.Name = "bComp";
+            this.bComp.Text = "Comparative Statement";
+            this.bComp.Click += new System.EventHandler(this.bComp_Click);
+            // 
+            // bLowest
+            // 
+            this.bLowest.Name = "bLowest";
+            this.bLowest.Text = "Lowest Quoted";
+            this.bLowest.Click += new System.EventHandler(this.bLowest_Click);
+            // 
+            // bNIT
+            // 
+            this.bNIT.Name = "bNIT";
+            this.bNIT.Text = "Tender Notice";
+            this.bNIT.Click += new System.EventHandler(this.bNIT_Click);
+            // 
+            // bBack
+            // 
+            this.bBack.Name = "bBack";
+            this.bBack.Text = "Close";
+            this.bBack.Click += new System.EventHandler(this.bBack_Click);
+            // 
+            // lblNameOfWork
+            // 
+            this.lblNameOfWork.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblNameOfWork.Location = new System.Drawing.Point(0, 28);
+            this.lblNameOfWork.Name = "lblNameOfWork";
+            this.lblNameOfWork.Size = new System.Drawing.Size(980, 40);
+            this.lblNameOfWork.TabIndex = 1;
+            // 
+            // label1
+            // 
+            this.label1.Location = new System.Drawing.Point(0, 76);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(130, 21);
+            this.label1.TabIndex = 2;
+            this.label1.Text = "Company register";
+            // 
+            // cbCompany
+            // 
+            this.cbCompany.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbCompany.Location = new System.Drawing.Point(136, 73);
+            this.cbCompany.Name = "cbCompany";
+            this.cbCompany.Size = new System.Drawing.Size(300, 21);
+            this.cbCompany.TabIndex = 3;
+            this.cbCompany.SelectionChangeCommitted += new System.EventHandler(this.cbCompany_SelectionChangeCommitted);
+            // 
+            // label2
+            // 
+            this.label2.Location = new System.Drawing.Point(0, 106);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(130, 21);
+            this.label2.TabIndex = 4;
+            this.label2.Text = "Name, address, phone";
+            // 
+            // txtName
+            // 
+            this.txtName.Location = new System.Drawing.Point(136, 103);
+            this.txtName.Name = "txtName";
+            this.txtName.Size = new System.Drawing.Size(300, 21);
+            this.txtName.TabIndex = 5;
+            // 
+            // txtAddress
+            // 
+            this.txtAddress.Location = new System.Drawing.Point(442, 103);
+            this.txtAddress.Name = "txtAddress";
+            this.txtAddress.Size = new System.Drawing.Size(300, 21);
+            this.txtAddress.TabIndex = 6;
+            // 
+            // txtPhone
+            // 
+            this.txtPhone.Location = new System.Drawing.Point(748, 103);
+            this.txtPhone.Name = "txtPhone";
+            this.txtPhone.Size = new System.Drawing.Size(120, 21);
+            this.txtPhone.TabIndex = 7;
+            // 
+            // label3
+            // 
+            this.label3.Location = new System.Drawing.Point(0, 136);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(130, 21);
+            this.label3.TabIndex = 8;
+            this.label3.Text = "Enhance/rebate %";
+            // 
+            // txtEnhance
+            // 
+            this.txtEnhance.Location = new System.Drawing.Point(136, 133);
+            this.txtEnhance.Name = "txtEnhance";
+            this.txtEnhance.Size = new System.Drawing.Size(80, 21);
+            this.txtEnhance.TabIndex = 9;
+            // 
+            // rbAnalysis
+            // 
+            this.rbAnalysis.Checked = true;
+            this.rbAnalysis.Location = new System.Drawing.Point(442, 133);
+            this.rbAnalysis.Name = "rbAnalysis";
+            this.rbAnalysis.Size = new System.Drawing.Size(200, 21);
+            this.rbAnalysis.TabIndex = 10;
+            this.rbAnalysis.TabStop = true;
+            this.rbAnalysis.Text = "Justified rates by analysis";
+            // 
+            // rbFactor
+            // 
+            this.rbFactor.Location = new System.Drawing.Point(648, 133);
+            this.rbFactor.Name = "rbFactor";
+            this.rbFactor.Size = new System.Drawing.Size(130, 21);
+            this.rbFactor.TabIndex = 11;
+            this.rbFactor.Text = "Estimate rate x";
+            // 
+            // txtFactor
+            // 
+            this.txtFactor.Location = new System.Drawing.Point(784, 133);
+            this.txtFactor.Name = "txtFactor";
+            this.txtFactor.Size = new System.Drawing.Size(84, 21);
+            this.txtFactor.TabIndex = 12;
+            this.txtFactor.Text = "1";
+            // 
+            // dgTenderers
+            // 
+            this.dgTenderers.AllowUserToAddRows = false;
+            this.dgTenderers.AllowUserToDeleteRows = false;
+            this.dgTenderers.Location = new System.Drawing.Point(0, 163);
+            this.dgTenderers.MultiSelect = false;
+            this.dgTenderers.Name = "dgTenderers";
+            this.dgTenderers.ReadOnly = true;
+            this.dgTenderers.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgTenderers.Size = new System.Drawing.Size(980, 150);
+            this.dgTenderers.TabIndex = 13;
+            this.dgTenderers.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgTenderers_CellClick);
+            // 
+            // dgRates
+            // 
+            this.dgRates.AllowUserToAddRows = false;
+            this.dgRates.AllowUserToDeleteRows = false;
+            this.dgRates.Location = new System.Drawing.Point(0, 319);
+            this.dgRates.Name = "dgRates";
+            this.dgRates.Size = new System.Drawing.Size(980, 330);
+            this.dgRates.TabIndex = 14;
+            this.dgRates.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgRates_CellEndEdit);
+            // 
+            // frmTenderers
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.LightGray;
+            this.ClientSize = new System.Drawing.Size(982, 653);
+            this.Controls.Add(this.dgRates);
+            this.Controls.Add(this.dgTenderers);
+            this.Controls.Add(this.txtFactor);
+            this.Controls.Add(this.rbFactor);
+            this.Controls.Add(this.rbAnalysis);
+            this.Controls.Add(this.txtEnhance);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txtPhone);
+            this.Controls.Add(this.txtAddress);
+            this.Controls.Add(this.txtName);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cbCompany);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblNameOfWork);
+            this.Controls.Add(this.toolStrip1);
+            this.Name = "frmTenderers";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.Text = "Tenderers (item rate)";
+            this.Load += new System.EventHandler(this.frmTenderers_Load);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgTenderers)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgRates)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripButton bAdd;
+        private System.Windows.Forms.ToolStripButton bUpdate;
+        private System.Windows.Forms.ToolStripButton bDelete;
+        private System.Windows.Forms.ToolStripButton bTotal;
+        private System.Windows.Forms.ToolStripButton bComp;
+        private System.Windows.Forms.ToolStripButton bLowest;
+        private System.Windows.Forms.ToolStripButton bNIT;
+        private System.Windows.Forms.ToolStripButton bBack;
+        private System.Windows.Forms.Label lblNameOfWork;
+        private System.Windows.Forms.Label label1;
+        internal System.Windows.Forms.ComboBox cbCompany;
+        private System.Windows.Forms.Label label2;
+        internal System.Windows.Forms.TextBox txtName;
+        internal System.Windows.Forms.TextBox txtAddress;
+        internal System.Windows.Forms.TextBox txtPhone;
+        private System.Windows.Forms.Label label3;
+        internal System.Windows.Forms.TextBox txtEnhance;
+        internal System.Windows.Forms.RadioButton rbAnalysis;
+        internal System.Windows.Forms.RadioButton rbFactor;
+        internal System.Windows.Forms.TextBox txtFactor;
+        internal System.Windows.Forms.DataGridView dgTenderers;
+        internal System.Windows.Forms.DataGridView dgRates;
+    }
+}
