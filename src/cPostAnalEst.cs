@@ -1,7 +1,8 @@
 /*
  * Re-posts every analysis of the current sub-estimate in the tables GlobalClass routes to, the
  * deepest sub-analyses first (highest AnalysisLevel), so each parent takes its sub-analyses' new
- * rates; each item goes through cPostAnal in estimate mode.
+ * rates; each item goes through cPostAnal in estimate mode. Then each item's justified amount
+ * follows its new rate (JustPrice x Qty / NUnit, to the rupee when GlobalClass.roundJustAmount).
  */
 using System;
 using System.Data;
@@ -34,6 +35,14 @@ namespace Esta12
                     byte occurs = dr["Occurs"].Equals(DBNull.Value) ? (byte)1 : Convert.ToByte(dr["Occurs"]);
                     obj.UpdateAnal(GlobalClass.cnEstCurrent, GlobalClass.cnEstCurrent, GlobalClass.subID, dr["ItemId"].ToString(), occurs, postAboveOnes);
                 }
+
+                strSql = "Update " + GlobalClass.tableEstItems + " Set JustAmount = Round(JustPrice * Qty / ";
+                strSql += "(Case When NUnit > 0 Then NUnit Else 1 End), " + (GlobalClass.roundJustAmount ? "0" : "2") + ") ";
+                strSql += "WHERE SubID = @SubID And GorI = 5";
+                cmd = new SqlCeCommand(strSql, GlobalClass.cnEstCurrent);
+                cmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
+                cmd.ExecuteNonQuery();
+                cmd.Dispose();
             }
             catch (Exception ex)
             {

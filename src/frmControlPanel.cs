@@ -92,11 +92,11 @@ namespace Esta12
                     // The copy runs on a background thread while the modal PleaseWaitDlg keeps the
                     // UI blocked. ShowDialog returns only after doCopyAnal sets ShouldCloseNow, so
                     // frmJust never opens before the copy ends.
+                    pleaseWaitDlg = new PleaseWaitDlg();
+                    pleaseWaitDlg.msg = "Copying analysis, please wait";
                     Thread thread = new Thread(doCopyAnal);
                     thread.IsBackground = true;
                     thread.Start();
-                    pleaseWaitDlg = new PleaseWaitDlg();
-                    pleaseWaitDlg.msg = "Copying analysis, please wait";
                     pleaseWaitDlg.ShowDialog();
                 }
 

@@ -1,5 +1,7 @@
 /*
- * Extra items: not yet done; holds only what its callers use.
+ * Extra items inside the justification module: an empty window. Only frmJust.showExtraItems,
+ * which nothing calls, opens it, so no job of the program reaches it; it holds what that caller
+ * uses (a form to show as an MDI child) and nothing more.
  */
 using System.Windows.Forms;
 

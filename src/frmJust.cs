@@ -1162,7 +1162,8 @@ namespace Esta12
 
         /// <summary>
         /// Current material rates are taken into dt before initAnalysis runs, and handed back
-        /// through CpMatRateAfterInit only after the copy and lead distribution. The
+        /// through CpMatRateAfterInit after the copy, then pushed into the copied analysis before
+        /// the lead distribution, as doUpdateAnal does. The
         /// exclude-VAT/L.Cess choice is set before doCopyAnalysis, so the copy runs with it. The
         /// analysis is recomputed last, from the restored rates. There is no catch here, so a
         /// failure at any step stops the remaining steps.
@@ -1175,9 +1176,10 @@ namespace Esta12
             ca.initAnalysis();
             ca.exclVatLCess = cbExclVatLCess.Checked;
             ca.doCopyAnalysis();
+            est.CpMatRateAfterInit(dt);
+            est.UpdateMarketRateinAnal();
             cEstMat est1 = new cEstMat();
             est1.DistrbLeadInAnal();
-            est.CpMatRateAfterInit(dt);
             cPostAnalEst ant = new cPostAnalEst();
             ant.UpdateAnal(false);
         }
