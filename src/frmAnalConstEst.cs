@@ -19,7 +19,7 @@ namespace Esta12
             { "Water", "Water charges %" },
             { "Misc3Text4", "Contractor's profit and overheads %" },
             { "OHMorth", "Overheads (MoRTH) %" },
-            { "Misc2Text4", "T & P charges %" },
+            { "Misc2Text4", "T and P charges %" },
             { "Misc3Text1", "Additional cartage %" },
             { "Misc3Text2", "Cartage %" },
             { "Misc3Text3", "Handling charges %" },

@@ -36,6 +36,7 @@ namespace Esta12
                 cDataGridV dgv = new cDataGridV();
                 dgv.doDGWFormat(dataGridView1);
                 dataGridView1.Columns["ID"].Visible = false;
+                dataGridView1.Columns["EBDescr"].Width = 400;
                 foreach (DataGridViewColumn c in dataGridView1.Columns)
                 {
                     c.ReadOnly = c.Name != "Just";

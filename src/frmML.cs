@@ -34,6 +34,8 @@ namespace Esta12
                 new cDataGridV().hideCols(dgML);
                 dgML.Columns["Special"].Visible = false;
                 dgSumm.Columns["Cat1"].Visible = false;
+                dgML.Columns["MatName"].Width = 250;
+                dgSumm.Columns["MatName"].Width = 250;
             }
             catch (Exception ex)
             {

@@ -57,6 +57,8 @@ namespace Esta12
                 cViewAnalysis va = new cViewAnalysis();
                 dgAnal.DataSource = va.ShowAnalysis(sl, true, 0);
                 dgHier.DataSource = va.ShowHier(sl);
+                dgAnal.Columns["Description"].Width = 300;
+                dgHier.Columns["Description"].Width = 450;
             }
             catch (Exception ex)
             {
