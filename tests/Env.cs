@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,6 +22,10 @@ namespace Esta12.Tests
             foreach (var cn in new[] { GlobalClass.cnMaster, GlobalClass.cnEstimate, GlobalClass.cnEstCurrent })
             {
                 cn.Close();
+            }
+            foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+            {
+                f.Dispose();
             }
             Messages.Clear();
             Answer = DialogResult.Cancel;

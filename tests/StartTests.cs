@@ -137,7 +137,7 @@ namespace Esta12.Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f is frmShowReport)
+                    if (f is frmShowReport && f.Modal)
                     {
                         shown = (CrystalDecisions.CrystalReports.Engine.ReportDocument)Field<CrystalDecisions.Windows.Forms.CrystalReportViewer>(f, "CrystalReportViewer1").ReportSource;
                         t.Stop();
