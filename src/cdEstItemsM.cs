@@ -169,14 +169,13 @@ namespace Esta12
             {
                 string oSql;
                 // Copies the measurement rows of one item occurrence onto toItemId. The new rows
-                // keep their SubID, DBID, Descr, dimensions and Qty, and Occurs is not in the
-                // column list, so it is not copied from the source.
+                // keep their SubID, DBID, Occurs, Descr, dimensions and Qty.
                 oSql = "Insert Into EstItemsQM ";
-                oSql += "(SubID, DBID, ";
+                oSql += "(SubID, DBID, Occurs, ";
                 oSql += "ItemIN, ";
                 oSql += "ItemId, ";
                 oSql += "Descr, Num, L, B, H, W, Qty) ";
-                oSql += "SELECT SubID, DBID, ";
+                oSql += "SELECT SubID, DBID, Occurs, ";
                 // ItemINDest is a byte, so it goes into the SELECT as a plain number, and every
                 // copied row gets the destination ItemIN.
                 oSql += ItemINDest + " ItemIN, ";

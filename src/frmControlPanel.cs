@@ -1095,6 +1095,7 @@ namespace Esta12
         private void tMeasEdit_Click(object sender, EventArgs e)
         {
             frmEstMeas frm = new frmEstMeas();
+            frm.ItemIN = 1;
             frm.MdiParent = ActiveForm;
             frm.Show();
         }

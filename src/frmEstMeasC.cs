@@ -258,8 +258,8 @@ namespace Esta12
                 // SelectedIndex is -1.
                 if (cbEst.SelectedIndex >= 0)
                 {
-                    loadEstItems();
                     loadDgMeas();
+                    loadEstItems();
                 }
             }
             catch (Exception ex)
