@@ -652,6 +652,7 @@ CREATE TABLE EstItemsQM (
 );
 
 -- Analysis, hierarchy, analysed-item, material and material-per-item tables (Est*, Ext*, Subs*).
+-- Materials' Special: -1 heading, 1 total row, 0 (the default) a material as cEstMakeMat adds it.
 CREATE TABLE EstAnalysis (
     ID integer PRIMARY KEY AUTOINCREMENT,
     EstID smallint NOT NULL DEFAULT 1,
@@ -721,7 +722,7 @@ CREATE TABLE EstMaterials (
     OriginalPrice money,
     JustPrice money,
     [Type] int,
-    Special smallint,
+    Special smallint NOT NULL DEFAULT 0,
     ForPurchase bit,
     BillQty float,
     Qty float NOT NULL DEFAULT 0,
@@ -818,7 +819,7 @@ CREATE TABLE ExtMaterials (
     OriginalPrice money,
     JustPrice money,
     [Type] int,
-    Special smallint,
+    Special smallint NOT NULL DEFAULT 0,
     ForPurchase bit,
     BillQty float,
     Qty float NOT NULL DEFAULT 0,
@@ -915,7 +916,7 @@ CREATE TABLE SubsMaterials (
     OriginalPrice money,
     JustPrice money,
     [Type] int,
-    Special smallint,
+    Special smallint NOT NULL DEFAULT 0,
     ForPurchase bit,
     BillQty float,
     Qty float NOT NULL DEFAULT 0,
@@ -1000,7 +1001,8 @@ CREATE TABLE TendererRatesP (
     A3 money
 );
 
--- Bills.
+-- Bills. The running amounts below that start at 0 are not written for a first bill: cBill.makeNextBill
+-- carries them forward as numbers and getBillHeadC's Payable subtracts them.
 CREATE TABLE Bills (
     BillNo int NOT NULL PRIMARY KEY,
     EstID smallint NOT NULL DEFAULT 1,
@@ -1033,17 +1035,17 @@ CREATE TABLE Bills (
     OtherDed5 money,
     TotDed money,
     EMDDeducted money,
-    LastBillAmt money,
-    SinceLastBillAmt money,
+    LastBillAmt money DEFAULT 0,
+    SinceLastBillAmt money DEFAULT 0,
     UptoDateAmt money,
     LastBillAmtD money,
-    SinceLastBillAmtD money,
-    UptoDateAmtD money,
+    SinceLastBillAmtD money DEFAULT 0,
+    UptoDateAmtD money DEFAULT 0,
     LastBillAmtAD money,
     SinceLastBillAmtAD money,
     UptoDateAmtAD money,
     TotNet money,
-    BillTotal money
+    BillTotal money DEFAULT 0
 );
 CREATE TABLE BillsItems (
     ID integer PRIMARY KEY AUTOINCREMENT,

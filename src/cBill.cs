@@ -344,7 +344,7 @@ namespace Esta12
                 // PQtySP is Qty minus PQtyLB, the part done since the previous bill. For example,
                 // Qty 12 with PQtyLB 8 gives 4. AmountSP is the same difference taken on the
                 // amount. DevLimit is renamed NetDev.
-                qry += "AgreedAmount, NUnit, GorI, AgreedPrice, EUnit, NetAmount, AgrPrice, DBID, SortId, Special,  Cast(QtyAgr As nVarChar) QtyAgr, AmtAgr, Excess, Savings, ItemIn, Case ItemIn When 1 Then 'E' When 2 Then 'X' When 3 Then 'U' End Src, AmountP, DevLimit NetDev, Qty-PQtyLB PQtySP, PQtyLB, AgreedAmount-AmountsP AmountSP, SLNo  ";
+                qry += "AgreedAmount, NUnit, GorI, AgreedPrice, EUnit, NetAmount, AgrPrice, DBID, SortId, Special,  Cast(QtyAgr As nVarChar) QtyAgr, AmtAgr, Excess, Savings, ItemIn, Case ItemIn When 1 Then 'E' When 2 Then 'X' When 3 Then 'U' End Src, AmountP, DevLimit NetDev, Qty-PQtyLB PQtySP, PQtyLB, AgreedAmount-AmountP AmountSP, SLNo  ";
                 qry += "FROM BillsItems ";
                 qry += "Where BillID = @BillNo ";
                 if (GlobalClass.shead || GlobalClass.Order.Equals("O"))
@@ -612,7 +612,7 @@ namespace Esta12
                 int intBillno = GlobalClass.subID;
                 string strBillno = intBillno.ToString();
                 qry += "Insert Into BillsItems (BillID, SubID, ";
-                    qry += "DBID, ItemId, EBDescr, EFDescr, EUnit, NUnit, GroupId, GorI, Special, SortId, Cement, Wcement, Bitumen, LeadUnit, LeadType, Qty, PQty, AgreedPrice, AgreedAmount, GroupNo, GroupSLNo, EstSLNo, Lead, CementItem, Occurs, EstRate, EstAmount, AgrPrice,            ItemIn, FromSubID, QtyAgr, AmtAgr, EstSLNoAbc, ItemNo, SourceRow, NetAmount) ";
+                    qry += "DBID, ItemId, EBDescr, EFDescr, EUnit, NUnit, GroupId, GorI, Special, SortId, Cement, Wcement, Bitumen, LeadUnit, LeadType, Qty, PQty, AgreedPrice, AgreedAmount, GroupNo, GroupSLNo, EstSLNo, Lead, CementItem, Occurs, EstRate, EstAmount, AgrPrice,            ItemIn, FromSubID, QtyAgr, AmtAgr, EstSLNoAbc, ItemNo, SourceRow, NetAmount, Analysis) ";
                     // The bill number goes into the SQL text as a literal and fills both BillID
                     // and SubID.
                     qry += "Select " + GlobalClass.subID + " BillID, " + GlobalClass.subID + " SubID, "; 
@@ -622,7 +622,7 @@ namespace Esta12
                     // SubID goes to FromSubID and the source ID to SourceRow. NetAmount starts
                     // equal to AgreedAmount.
                     qry += "DBID, ItemId, EBDescr, EFDescr, EUnit, NUnit, GroupId, GorI, Special, SortId, Cement, Wcement, Bitumen, LeadUnit, LeadType, Qty, PQty, AgreedPrice, AgreedAmount, GroupNo, GroupSLNo, SLNo, Lead, CementItem, Occurs, OriginalPrice, OriginalAmount, AgreedPrice, ItemIn, SubID, " +
-                    "    Qty, AgreedAmount, SLNoAbc, ItemNo, ID, AgreedAmount ";
+                    "    Qty, AgreedAmount, SLNoAbc, ItemNo, ID, AgreedAmount, Analysis ";
                     qry += "From " + srcTable ;
                     qry += " Where ID = @ID" ;
                 cmd = new SqlCeCommand(qry, GlobalClass.cnEstCurrent);
@@ -1110,13 +1110,13 @@ namespace Esta12
             SqlCeCommand cmd;
             int intBillno = (GlobalClass.subID);
             string strBillno = intBillno.ToString();
-            qry += "Insert Into BillsItems (BillID, SubID, ItemIn, Source, DBID, ItemId, SortId, EBDescr, EFDescr, EUnit, HBDescr, HFDescr, HUnit, NUnit, Cement, Wcement, Bitumen, EstRate, EstAmount, QtyAgr, AmtAgr, Qty, PQty, PQtyLB, PQtySP, AgrPrice, AgreedPrice, AgreedAmount, AmountP,      GroupId, GorI, Special, GroupNo, GroupSLNo, SLNo, Final, EstSLNo, DevLimit, DevLimitQty, DevLimitAmt, ExcesDevLim, MktRate, ExcesAmtMkt, ExcesAmtAgr, ExtraImpl, TotalExecAmt, Excess, Savings, CementItem, Occurs, LeadUnit, Lead, LeadType, NetAmount, SourceRow, FromSubID, EstSLNoAbc) ";
+            qry += "Insert Into BillsItems (BillID, SubID, ItemIn, Source, DBID, ItemId, SortId, EBDescr, EFDescr, EUnit, HBDescr, HFDescr, HUnit, NUnit, Cement, Wcement, Bitumen, EstRate, EstAmount, QtyAgr, AmtAgr, Qty, PQty, PQtyLB, PQtySP, AgrPrice, AgreedPrice, AgreedAmount, AmountP,      GroupId, GorI, Special, GroupNo, GroupSLNo, SLNo, Final, EstSLNo, DevLimit, DevLimitQty, DevLimitAmt, ExcesDevLim, MktRate, ExcesAmtMkt, ExcesAmtAgr, ExtraImpl, TotalExecAmt, Excess, Savings, CementItem, Occurs, LeadUnit, Lead, LeadType, NetAmount, SourceRow, FromSubID, EstSLNoAbc, Analysis) ";
             qry += "Select " + (strBillno) + " BillID, " + strBillno + " SubID, ";
             // The previous figures are shifted forward. The old Qty fills both Qty and PQtyLB, and
             // the old AgreedAmount fills both AgreedAmount and AmountP. For example, an item with
             // Qty 50 starts the new bill with PQtyLB 50, so its PQtySP is 0 until its quantity is
             // edited. NetAmount starts at 0 for GorI 4 rows and null otherwise.
-            qry += "                                       ItemIn, Source, DBID, ItemId, SortId, EBDescr, EFDescr, EUnit, HBDescr, HFDescr, HUnit, NUnit, Cement, Wcement, Bitumen, EstRate, EstAmount, QtyAgr, AmtAgr, Qty, PQty, Qty,    PQtySP, AgrPrice, AgreedPrice, AgreedAmount, AgreedAmount, GroupId, GorI, Special, GroupNo, GroupSLNo, SLNo, Final, EstSLNo, DevLimit, DevLimitQty, DevLimitAmt, ExcesDevLim, MktRate, ExcesAmtMkt, ExcesAmtAgr, ExtraImpl, TotalExecAmt, Excess, Savings, CementItem, Occurs, LeadUnit, Lead, LeadType, Case Gori When 4 Then 0 Else null End As A, SourceRow, FromSubID, EstSLNoAbc  ";
+            qry += "                                       ItemIn, Source, DBID, ItemId, SortId, EBDescr, EFDescr, EUnit, HBDescr, HFDescr, HUnit, NUnit, Cement, Wcement, Bitumen, EstRate, EstAmount, QtyAgr, AmtAgr, Qty, PQty, Qty,    PQtySP, AgrPrice, AgreedPrice, AgreedAmount, AgreedAmount, GroupId, GorI, Special, GroupNo, GroupSLNo, SLNo, Final, EstSLNo, DevLimit, DevLimitQty, DevLimitAmt, ExcesDevLim, MktRate, ExcesAmtMkt, ExcesAmtAgr, ExtraImpl, TotalExecAmt, Excess, Savings, CementItem, Occurs, LeadUnit, Lead, LeadType, Case Gori When 4 Then 0 Else null End As A, SourceRow, FromSubID, EstSLNoAbc, Analysis  ";
             qry += "FROM BillsItems ";
             qry += "Where BillID = " + lastBillID.ToString();
             cmd = new SqlCeCommand(qry, GlobalClass.cnEstCurrent);
