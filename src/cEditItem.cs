@@ -35,12 +35,12 @@ namespace Esta12
             // myDataAccess is used only for the four table checks that follow.
             myDataAccess MyD = new myDataAccess();
 
-            // For each of the four tables, makeDBIDOk runs when dbidNotOk returns false; both take
+            // For each of the four tables, makeDBIDOk runs when dbidNotOk returns true; both take
             // the full table name, which is the base name plus DBID.
-            if (!MyD.dbidNotOk("Items" + DBID)) {MyD.makeDBIDOk("Items" + DBID);}
-            if (!MyD.dbidNotOk("ItemHier" + DBID)) {MyD.makeDBIDOk("ItemHier" + DBID);}
-            if (!MyD.dbidNotOk("Analysis" + DBID)) {MyD.makeDBIDOk("Analysis" + DBID);}
-            if (!MyD.dbidNotOk("Materials" + DBID)) { MyD.makeDBIDOk("Materials" + DBID); }
+            if (MyD.dbidNotOk("Items" + DBID)) {MyD.makeDBIDOk("Items" + DBID);}
+            if (MyD.dbidNotOk("ItemHier" + DBID)) {MyD.makeDBIDOk("ItemHier" + DBID);}
+            if (MyD.dbidNotOk("Analysis" + DBID)) {MyD.makeDBIDOk("Analysis" + DBID);}
+            if (MyD.dbidNotOk("Materials" + DBID)) { MyD.makeDBIDOk("Materials" + DBID); }
 
             int iCounter = 0;
             clsSortID cSortID = new clsSortID();

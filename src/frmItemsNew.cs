@@ -173,7 +173,7 @@ namespace Esta12
         {
             try
             {
-                if (dataGridView1.Rows.Count > 0)
+                if (dataGridView1.CurrentRow != null)
                 {
                     // ItemId and GorIunder follow the current row even while adding, so the Main
                     // Sub and Item checks test whichever row is selected when the radio is
