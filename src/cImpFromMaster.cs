@@ -745,7 +745,7 @@ namespace Esta12
         }
 
         /// <summary>
-        /// Adds source materials whose MatID starts with a dot to the destination through e.addMat,
+        /// Adds source materials whose MatID has no dot to the destination through e.addMat,
         /// skipping any that are already there. A null NUnit becomes 1, a null Price becomes 0 and
         /// the type argument is fixed at 5. analysisExists is passed as it stands; in doImport's
         /// order it still holds its initial false, because no item has been imported yet.
@@ -769,9 +769,8 @@ namespace Esta12
                     matID = tmpRdr["MatID"].ToString();
 
 
-                    // IndexOf returns 0 only when the first character is a dot, so IDs such as
-                    // "1.2" or six-digit codes are not imported here.
-                    if (matID.IndexOf(".") == 0 && !matID.Equals("990000") && !matID.Equals("990001"))
+                    // Dotted IDs such as "1.2" are items, not materials, and are not imported here.
+                    if (matID.IndexOf(".") == -1 && !matID.Equals("990000") && !matID.Equals("990001"))
                     {
                         if (!dbaccess.ItemExists(matID, "Materials" + GlobalClass.DBID, false))
                         {

@@ -155,12 +155,12 @@ namespace Esta12
                 }
                 int nono = iTmp;
                 nono = nono * 10;
-                // Only a positive OffSetNo is copied. For example, a source value of 3 gives 30,
-                // so it is copied; 0, null or a negative value leaves the column unset in the new
-                // row. updateOffsetNo later assigns categories to most rows anyway.
+                // Only a positive OffSetNo is copied, scaled by ten: a source value of 3 gives 30;
+                // 0, null or a negative value leaves the column unset in the new row.
+                // updateOffsetNo later assigns categories to most rows anyway.
                 if (nono > 0)
                 {
-                    drNew["OffSetNo"] = rdr["OffSetNo"];
+                    drNew["OffSetNo"] = nono;
                 }
                 // Equation is copied as stored. updateAnalNAUnit later parses it as a decimal on
                 // rows whose OffSetNo is 400.

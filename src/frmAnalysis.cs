@@ -703,7 +703,7 @@ namespace Esta12
                     decimal nUnit = Convert.ToDecimal(dgr.Cells[3].Value.ToString());
                     string unit = dgr.Cells[4].Value.ToString();
                     
-                    if (itemid.Substring(1, 1).Equals("3."))   // SR Items
+                    if (itemid.Substring(0, 2).Equals("3."))   // SR Items
                         offsetNo = 21;
 
                     // Blocks an item from being added to its own breakdown, as bOkMat_Click does
