@@ -753,7 +753,7 @@ namespace Esta12
         }
 
         /// <summary>
-        /// Removing the bound grid row marks its DataRow deleted. Update sends the delete, and the
+        /// The current line's DataRow is marked deleted. Update sends the delete, and the
         /// reload brings back only the remaining lines.
         /// </summary>
         private void bDelLine_Click(object sender, EventArgs e)
@@ -766,7 +766,7 @@ namespace Esta12
 
                 if (res == DialogResult.Yes)
                 {
-                    dataGridView1.Rows.Remove(dataGridView1.CurrentRow);
+                    ((DataRowView)dataGridView1.CurrentRow.DataBoundItem).Row.Delete();
                     da.Update(dsLoc, "Analysis");
                     getAnalysis();
                     // Closes the gap left by the removed line in memory. The numbers are written
