@@ -703,7 +703,7 @@ namespace Esta12
                     decimal nUnit = Convert.ToDecimal(dgr.Cells[3].Value.ToString());
                     string unit = dgr.Cells[4].Value.ToString();
                     
-                    if (itemid.Substring(1, 1).Equals("3."))   // SR Items
+                    if (itemid.Substring(0, 2).Equals("3."))   // SR Items
                         offsetNo = 21;
 
                     // Blocks an item from being added to its own breakdown, as bOkMat_Click does
@@ -753,7 +753,7 @@ namespace Esta12
         }
 
         /// <summary>
-        /// Removing the bound grid row marks its DataRow deleted. Update sends the delete, and the
+        /// The current line's DataRow is marked deleted. Update sends the delete, and the
         /// reload brings back only the remaining lines.
         /// </summary>
         private void bDelLine_Click(object sender, EventArgs e)
@@ -766,7 +766,7 @@ namespace Esta12
 
                 if (res == DialogResult.Yes)
                 {
-                    dataGridView1.Rows.Remove(dataGridView1.CurrentRow);
+                    ((DataRowView)dataGridView1.CurrentRow.DataBoundItem).Row.Delete();
                     da.Update(dsLoc, "Analysis");
                     getAnalysis();
                     // Closes the gap left by the removed line in memory. The numbers are written
