@@ -47,14 +47,22 @@ namespace Esta12
         }
 
         /// <summary>
-        /// frmJust's "Rates to Excel" calls it with (2, 0): the current estimate's material rates
-        /// (type 2), one row per material under a row of the column names, as getEstMaterialsXls
-        /// gives them. No caller passes other values.
+        /// Type 1 (the master's N.S. items screen): the schedule's N.S. items as
+        /// cReport.GetMasterNSItems2XL gives them. Type 2 (frmJust's "Rates to Excel"): the current
+        /// estimate's material rates as getEstMaterialsXls gives them. One row per item or
+        /// material under a row of the column names.
         /// </summary>
         public void xlNSItems(int type, int from)
         {
             try
             {
+                if (type == 1)
+                {
+                    cReport rep = new cReport();
+                    string[] items = { "ItemID", "EFDescr", "NUnit", "EUnit", "Price", "GorI" };
+                    writeXls("NSItems.xls", "Items", rep.GetMasterNSItems2XL(GlobalClass.DBID).Tables[0], false, items, items);
+                    return;
+                }
                 cEstMat mat = new cEstMat();
                 string[] cols = { "DBID", "MatID", "MatName", "OriginalPrice", "JustPrice", "NUnit", "Unit" };
                 writeXls("MatRates.xls", "Rates", mat.getEstMaterialsXls(), false, cols, cols);

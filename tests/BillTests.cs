@@ -123,7 +123,7 @@ namespace Esta12.Tests
             Assert.Equal(5, d.DataTables[1].Rows.Count);
             d = Report(f.report_Click, "21");
             Assert.Equal(@"Reports\Cement.rpt", d.FileName);
-            Assert.Equal("16", d.DataTables[1].Rows.Cast<DataRow>().Single()["cQty"].ToString());
+            Assert.Equal("16", d.DataTables[1].Rows.Cast<DataRow>().Single(x => x["GorI"].ToString() == "5")["cQty"].ToString());
             foreach (string no in new[] { "23", "24" })
             {
                 d = Report(f.report_Click, no);
