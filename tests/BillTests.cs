@@ -224,13 +224,15 @@ namespace Esta12.Tests
             s.Show();
             s.txtAuthority.Text = "SE letter 7";
             s.bNew_Click(null, EventArgs.Empty);
-            // A pair as cSubsItemAdd makes it: the estimate's 2.1 in EstItems2, the schedule's 2.2
-            // put in its place in SubsItems, linked by EstItemID.
-            var copy = new cdCopyItem { srcTable = "Items" + GlobalClass.DBID };
-            copy.addItem("EstItems2", 1, "2.1", 0);
-            copy.addItem("SubsItems", 1, "2.2", 0);
-            Env.Scalar(GlobalClass.cnEstCurrent, "Update EstItems2 Set EstItemID = '1'");
-            Env.Scalar(GlobalClass.cnEstCurrent, "Update SubsItems Set EstItemID = '1'");
+            // The schedule's 2.2 put in place of the estimate's 2.1: the pair goes to EstItems2 and
+            // SubsItems, linked by EstItemID.
+            s.txtFind.Text = "2.2";
+            s.btnFind_Click(null, EventArgs.Empty);
+            Pick(s.dgEst, "2.1");
+            Pick(s.dgMaster, "2.2");
+            s.btnAdd_Click(null, EventArgs.Empty);
+            Assert.Equal(Env.Scalar(GlobalClass.cnEstCurrent, "Select EstItemID From EstItems2 Where ItemId = '2.1'").ToString(),
+                Env.Scalar(GlobalClass.cnEstCurrent, "Select EstItemID From SubsItems Where ItemId = '2.2'").ToString());
             s.dgStmts_SelectionChanged(null, EventArgs.Empty);
             SetCells(s.dgItems.Rows[0], "Qty", 10.0, "SQty", 12.0, "SAgreedPrice", 180m, "SHBDescr", "hard soil");
             s.bSave_Click(null, EventArgs.Empty);
@@ -342,6 +344,11 @@ namespace Esta12.Tests
             DataGridViewRow r = f.dgItems.Rows.Cast<DataGridViewRow>().Single(x => x.Cells["ItemId"].Value.ToString() == itemId);
             r.Cells[column].Value = value;
             f.dgItems_CellEndEdit(f.dgItems, new DataGridViewCellEventArgs(r.Cells[column].ColumnIndex, r.Index));
+        }
+
+        static void Pick(DataGridView dg, string itemId)
+        {
+            dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ItemId"].Value.ToString() == itemId).Cells["ItemId"];
         }
 
         static void SetCells(DataGridViewRow r, params object[] nameValue)
