@@ -87,11 +87,12 @@ namespace Esta12
         {
             GlobalClass.DBID = DBID;
             myDataAccess md = new myDataAccess();
+            clDBNames cl = new clDBNames();
             if (!DBID.StartsWith("P"))
             {
                 if (!md.formsExists(DBID))
                 {
-                    md.doCreateForms();
+                    cl.doCreateForms(DBID);
                 }
                 cdFormat cf = new cdFormat();
                 cf.matBPVATMast();
@@ -111,7 +112,6 @@ namespace Esta12
             {
                 basePath = @"C:\Esta12";
             }
-            clDBNames cl = new clDBNames();
             GlobalClass.EstPath = basePath + "\\UserData\\" + cl.getEstPath(DBID);
         }
     }

@@ -98,6 +98,27 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void AnotherScheduleGetsItsFormsTableAndStaysTheDefault()
+        {
+            string dir = Env.Start();
+            // As a data update registers a schedule (FormsC2099 is not among its tables).
+            new clDBNames().addDBID("C2099", "C2099", "C2099");
+            Directory.CreateDirectory(Path.Combine(dir, "UserData", "C2099"));
+            var main = new frmMain();
+            main.Show();
+            Field<ToolStripComboBox>(main, "cbDBID").SelectedItem = "C2099";
+            Assert.Empty(Env.Messages);
+            Assert.EndsWith("UserData\\C2099", GlobalClass.EstPath);
+            Assert.True(new myDataAccess().formsExists("C2099"));
+            main.Close();
+            GlobalClass.cnMaster.Close();
+            GlobalClass.cnEstimate.Close();
+            Program.startUp(dir);
+            Assert.Equal("C2099", GlobalClass.DBID);
+            Assert.Empty(Env.Messages);
+        }
+
+        [Fact]
         public void EstimateIsCreatedOpenedReopenedAndDeleted()
         {
             Env.Start();

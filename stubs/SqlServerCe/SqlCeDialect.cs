@@ -12,6 +12,8 @@
  *   GetDate(), Len(, Substring(, DELETE T without FROM, INSERT INTO t(cols) (SELECT ...),
  *   '+' joining strings next to a string literal or a CAST(.. AS nvarchar) (SQLite: ||)
  *   CAST(float AS nvarchar)              (6 significant digits, 12 not 12.0, as SQL CE writes it)
+ *   CREATE INDEX n ON t                  (named [t.n]: SQL CE scopes an index name to its table,
+ *                                         SQLite to the whole file)
  */
 using System;
 using System.Collections.Generic;
@@ -37,6 +39,7 @@ namespace System.Data.SqlServerCe
         private static readonly string[,] Rewrites =
         {
             { @"^\s*DELETE\s+(?!FROM\b)", "DELETE FROM " },
+            { @"^(\s*CREATE\s+(?:UNIQUE\s+)?INDEX\s+)\[?([^\s\[\]]+?)\]?(\s+ON\s+)\[?([^\s\[\](]+?)\]?(\s*\()", "$1[$4.$2]$3[$4]$5" },
             { @"^(\s*INSERT\s+INTO\s+[^(]+\([^()]*\)\s*)\(\s*(SELECT\b.*)\)\s*$", "$1$2" },
             { @"\bGETDATE\s*\(\s*\)", "(datetime('now','localtime'))" },
             { @"\bLEN\s*\(", "length(" },
