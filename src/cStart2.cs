@@ -13,6 +13,7 @@ namespace Esta12
     using System.Data.SqlClient;
     using System.Xml;
     using System.IO;
+    using System.Configuration;
 
     class cStart2
     {
@@ -94,7 +95,7 @@ namespace Esta12
             {
                 string url, strPath;
                 XmlTextReader reader;
-                url = "http://updates-vendor.example//updates//UDate.xml";
+                url = ConfigurationManager.AppSettings["UpdateFeed"];
                 reader = new XmlTextReader(url);
                 // DTDs are ignored and the resolver is cleared below, so loading fetches no
                 // external entities.
@@ -116,7 +117,7 @@ namespace Esta12
 
                 DateTime dtConvert = Convert.ToDateTime(strUDate);
                 // The relative path resolves against the current directory.
-                strPath = "Esta12.Exe";
+                strPath = "Esta12.exe";
                 FileInfo fil = new FileInfo(strPath);
                 fil.Refresh();
                 DateTime dt = fil.LastWriteTime;

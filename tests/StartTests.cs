@@ -119,6 +119,34 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void UpdateCheckReadsTheFeedItsSettingNames()
+        {
+            string dir = Env.Start();
+            Assert.False(UpdateAvailable(dir, DateTime.Today.AddYears(-30)));
+            Assert.True(UpdateAvailable(dir, DateTime.Today.AddDays(1)));
+        }
+
+        /// <summary>cStart2's check on a feed of that date, named by the program's configuration
+        /// file, which a domain of its own has.</summary>
+        static bool UpdateAvailable(string dir, DateTime date)
+        {
+            string feed = Path.Combine(dir, date.Ticks + ".xml"), config = feed + ".config";
+            File.WriteAllText(feed, "<UPDATES><PROFILE><UDate>" + date.ToString("yyyy-MM-dd") + "</UDate></PROFILE></UPDATES>");
+            File.WriteAllText(config, "<configuration><appSettings><add key=\"UpdateFeed\" value=\"" + feed + "\"/></appSettings></configuration>");
+            var domain = AppDomain.CreateDomain("feed", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            domain.DoCallBack(CheckUpdate);
+            bool avail = (bool)domain.GetData("avail");
+            AppDomain.Unload(domain);
+            return avail;
+        }
+
+        static void CheckUpdate()
+        {
+            Call(new cStart2(), "chkUDate");
+            AppDomain.CurrentDomain.SetData("avail", GlobalClass.UpdtAvail);
+        }
+
+        [Fact]
         public void EstimateIsCreatedOpenedReopenedAndDeleted()
         {
             Env.Start();
