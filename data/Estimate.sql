@@ -1,7 +1,10 @@
 -- Program-wide database (cnEstimate) and, because "New" copies this file, the template of every
--- estimate. It is shipped fully upgraded: EstNames.EstimteNo holds the last stamp of the upgrade
--- chain in frmControlPanel.openSelectedEst (26072014), every column that chain adds is present and
--- Reps/RepsSigns/Signs are created and seeded as cRepSigns.doCreate4Reps makes them.
+-- estimate. It is shipped at the stamp 07112013 of the upgrade chain in
+-- frmControlPanel.openSelectedEst: the columns of the steps before it and of the steps that check
+-- for theirs are present, and Reps/RepsSigns/Signs are created and seeded as
+-- cRepSigns.doCreate4Reps makes them. The columns of the steps that add without checking (materials
+-- BP/Discount/ED/VAT and Cat/Cat1, analysis RType) are left to the chain, so a new estimate and an
+-- imported one (whose stamp the import clears) both get them once, on their first open.
 -- Default passwords (Branch): administrator "admin", user "user".
 
 -- One row. LastEst is used in the program-wide copy only (cdFormat.updateLastEst/readLastEst).
@@ -56,7 +59,7 @@ CREATE TABLE EstNames (
     CostFactor float,
     LastEst nvarchar(100)
 );
-INSERT INTO EstNames (EstID, CostIndxOn, ContOn, TenderNo, [Round], Hindi, ItemOrder, strCond, EstimteNo, Locked, AAESHA, LastBillNo) VALUES (1, 'SR', 'All', 0, 0, 0, 'I', '0', '26072014', 0, 'E', 0);
+INSERT INTO EstNames (EstID, CostIndxOn, ContOn, TenderNo, [Round], Hindi, ItemOrder, strCond, EstimteNo, Locked, AAESHA, LastBillNo) VALUES (1, 'SR', 'All', 0, 0, 0, 'I', '0', '07112013', 0, 'E', 0);
 
 -- One row (clDBNames.doCreateForms layout).
 CREATE TABLE Forms (
@@ -684,7 +687,6 @@ CREATE TABLE EstAnalysis (
     HL float,
     Wastage float,
     Exl float,
-    RType tinyint NOT NULL DEFAULT 0,
     SLNo nvarchar(20)
 );
 CREATE TABLE EstAnalHier (
@@ -733,13 +735,7 @@ CREATE TABLE EstMaterials (
     HL float,
     Wastage float,
     Exl float,
-    DeptSupply bit NOT NULL DEFAULT 0,
-    BP float,
-    Discount float,
-    ED float,
-    VAT float,
-    Cat nvarchar(1),
-    Cat1 nvarchar(1)
+    DeptSupply bit NOT NULL DEFAULT 0
 );
 CREATE TABLE EstMatItems (
     ID integer PRIMARY KEY AUTOINCREMENT,
@@ -781,7 +777,6 @@ CREATE TABLE ExtAnalysis (
     HL float,
     Wastage float,
     Exl float,
-    RType tinyint NOT NULL DEFAULT 0,
     SLNo nvarchar(20)
 );
 CREATE TABLE ExtAnalHier (
@@ -830,13 +825,7 @@ CREATE TABLE ExtMaterials (
     HL float,
     Wastage float,
     Exl float,
-    DeptSupply bit NOT NULL DEFAULT 0,
-    BP float,
-    Discount float,
-    ED float,
-    VAT float,
-    Cat nvarchar(1),
-    Cat1 nvarchar(1)
+    DeptSupply bit NOT NULL DEFAULT 0
 );
 CREATE TABLE ExtMatItems (
     ID integer PRIMARY KEY AUTOINCREMENT,
@@ -878,7 +867,6 @@ CREATE TABLE SubsAnalysis (
     HL float,
     Wastage float,
     Exl float,
-    RType tinyint NOT NULL DEFAULT 0,
     SLNo nvarchar(20)
 );
 CREATE TABLE SubsAnalHier (
@@ -927,13 +915,7 @@ CREATE TABLE SubsMaterials (
     HL float,
     Wastage float,
     Exl float,
-    DeptSupply bit NOT NULL DEFAULT 0,
-    BP float,
-    Discount float,
-    ED float,
-    VAT float,
-    Cat nvarchar(1),
-    Cat1 nvarchar(1)
+    DeptSupply bit NOT NULL DEFAULT 0
 );
 CREATE TABLE SubsMatItems (
     ID integer PRIMARY KEY AUTOINCREMENT,

@@ -50,11 +50,11 @@ namespace Esta12.Tests
         public static void NewEstimate(string name)
         {
             File.Copy(GlobalClass.DBPath.Replace('\\', '/') + "/Estimate", GlobalClass.EstPath.Replace('\\', '/') + "/" + name);
-            GlobalClass.cnEstCurrent.Close();
-            GlobalClass.cnsEstCurrent = "Data Source=" + GlobalClass.EstPath + "\\" + name + ";Persist Security Info=False; Password =" + GlobalClass.dhearu;
-            GlobalClass.estName = name;
-            new cdOpenConn().openCurrentEstConnection();
-            new cTenderers().getEstParams();
+            // Opened as the estimate manager opens it, through the upgrade chain.
+            using (var cp = new frmControlPanel())
+            {
+                typeof(frmControlPanel).GetMethod("openSelectedEst", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cp, new object[] { name });
+            }
             GlobalClass.tableEstItems = "EstItems";
             GlobalClass.tableAnalysis = "EstAnalysis";
             GlobalClass.tableMaterials = "EstMaterials";

@@ -152,6 +152,8 @@ namespace Esta12.Tests
             Env.Start();
             var cp = NewEstimate("Road");
             Assert.Equal("Road", GlobalClass.estName);
+            Assert.Equal("26072014", new cdFormat().getEstimteNo());
+            Assert.Empty(Env.Messages);
             Assert.Equal(System.Data.ConnectionState.Open, GlobalClass.cnEstCurrent.State);
             Assert.Equal("Road", Env.Scalar(GlobalClass.cnEstCurrent, "Select EstName From EstNames"));
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is frmEstFormat);
