@@ -63,15 +63,15 @@ namespace Esta12 {
         public void doUpdateLowest() {
             try {
                 getLowestIDnName();
-                // Basis "A" takes the tenderer's own figures, either item rates or their
-                // percentage, and then copies the justified price columns. Any other basis scales
-                // items by GlobalClass.perc, which is already a multiplier such as 1.05.
+                // Either basis takes the tenderer's own figures, either item rates or their
+                // percentage. Basis "A" then copies the justified price columns; any other basis
+                // scales items by GlobalClass.perc, which is already a multiplier such as 1.05.
+                if (GlobalClass.itemRate) {
+                    copyContrRates(contrID);
+                } else {
+                    getContrPercRates(contrID);
+                }
                 if (GlobalClass.basedOn == "A") {
-                    if (GlobalClass.itemRate) {
-                        copyContrRates(contrID);
-                    } else {
-                        getContrPercRates(contrID);
-                    }
                     updateLowestRateByJustRate();
                 } else {
                     updateLowestRateByPerc((decimal)(double)GlobalClass.perc);

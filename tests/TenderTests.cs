@@ -200,6 +200,18 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void LowestQuotedOnTheFactorBasisAloneCopiesTheBidderRates()
+        {
+            var f = TwoBidders("LowestFactor");
+            f.rbFactor.Checked = true;
+            f.txtFactor.Text = "1.1";
+            f.bLowest_Click(null, EventArgs.Empty);
+            // 340 against 351.93 x 1.1 = 387.12.
+            Assert.Equal(new[] { 340m, 3400m, -12.17m }, Rows("Select QuotPrice, QuotAmount, L1Rate From EstItems Where ItemId = '2.1'").Rows[0].ItemArray.Select(Convert.ToDecimal));
+            Assert.Empty(Env.Messages);
+        }
+
+        [Fact]
         public void ItemRateAgencyGetsItsRatesAndTheScheduleItsDiscountInWords()
         {
             TwoBidders("Agree");
