@@ -1120,7 +1120,9 @@ namespace Esta12
          /// <summary>
          /// Materials and labour of the current sub-estimate from the table named by
          /// GlobalClass.tableMaterials, with Qty also returned as text in cQty. When bill is true,
-         /// rows with Special above zero are dropped. Ordered by Cat1, Special, MatID.
+         /// those of the sub-estimates the current bill's items come from (their FromSubID, where
+         /// cBillMatLab stores the bill's quantities), and rows with Special above zero are
+         /// dropped. Ordered by Cat1, Special, MatID.
          /// </summary>
          public DataSet GetEstMatLab(bool bill)
         {
@@ -1135,7 +1137,10 @@ namespace Esta12
                 selectSql += "FROM " + GlobalClass.tableMaterials +  " AS M INNER JOIN ";
                 selectSql += "EstNames AS E ON M.EstID = E.EstID ";
 
-                selectSql += "Where M.SubID = " + GlobalClass.subID + " ";
+                if (bill)
+                { selectSql += "Where M.SubID In (Select FromSubID From BillsItems Where SubID = @SubID) "; }
+                else
+                { selectSql += "Where M.SubID = " + GlobalClass.subID + " "; }
 
                 if (bill)                
                 { selectSql += " And Special <= 0 "; }
@@ -1143,6 +1148,8 @@ namespace Esta12
                 selectSql += " ORDER BY M.Cat1, M.Special, M.MatID";
 
                 SqlCeDataAdapter objCommand = new SqlCeDataAdapter(selectSql, GlobalClass.cnsEstCurrent);
+                if (bill)
+                { objCommand.SelectCommand.Parameters.AddWithValue("SubID", GlobalClass.subID); }
                 objCommand.Fill(retDS, "DataTable1");
 
 

@@ -156,6 +156,21 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void SecondBillMaterialAndLabourReportShowsItsQuantities()
+        {
+            Agreed("ML2", true);
+            frmBill f = BillWithItems();
+            f.bNew_Click(null, EventArgs.Empty);
+            Assert.Equal(2, GlobalClass.subID);
+            f.bML_Click(null, EventArgs.Empty);
+            Env.Pump();
+            // Cement 0.16 t per cum of 4.1.1 (10 cum), stored under the estimate's sub-estimate 1.
+            ReportDocument d = Doc(Application.OpenForms.OfType<frmShowReport>().Last());
+            Assert.Equal("1.6", d.DataTables[0].Select("MatId = '0101'").Single()["cQty"].ToString());
+            Assert.Empty(Env.Messages);
+        }
+
+        [Fact]
         public void ExtraItemStatementWithItemRateMeasurementsAndReports()
         {
             Agreed("Extra");
