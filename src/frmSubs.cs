@@ -287,7 +287,21 @@ namespace Esta12
             frmEstMeas f = new frmEstMeas();
             f.ItemIN = 3;
             f.MdiParent = MdiParent;
+            f.FormClosed += delegate { if (!IsDisposed) doTotals(); };
             f.Show();
+        }
+
+        private void doTotals()
+        {
+            try
+            {
+                new cSubs().updateLeadPriceAmount(GlobalClass.subID);
+                loadStmts(GlobalClass.subID);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "doTotals");
+            }
         }
 
         internal void report_Click(object sender, EventArgs e)

@@ -272,6 +272,28 @@ namespace Esta12.Tests
             Assert.Equal(0, Count("Select Count(*) From SubsItems") + Count("Select Count(*) From EstItems2") + Count("Select Count(*) From Subs"));
         }
 
+        [Fact]
+        public void SubstituteMeasurementsReachTheStatementWhenTheSheetCloses()
+        {
+            Agreed("SubsMeas");
+            GlobalClass.tableEstItems = "SubsItems";
+            GlobalClass.tableExtraSubs = "Subs";
+            var s = new frmSubs();
+            s.Show();
+            s.bNew_Click(null, EventArgs.Empty);
+            s.txtFind.Text = "4.1.2";
+            s.btnFind_Click(null, EventArgs.Empty);
+            Pick(s.dgEst, "4.1.1");
+            Pick(s.dgMaster, "4.1.2");
+            s.btnAdd_Click(null, EventArgs.Empty);
+            s.bMeas_Click(null, EventArgs.Empty);
+            Measure(Application.OpenForms.OfType<frmEstMeas>().Single(), "Floor", "1", "5", "1.5");
+            Assert.Equal(7.5m, Convert.ToDecimal(s.dgItems.Rows[0].Cells["SQty"].Value));
+            // 7.5 cum at 5992.88.
+            Assert.Equal(44947m, Convert.ToDecimal(Env.Scalar(GlobalClass.cnEstCurrent, "Select Amount From Subs Where SubID = 1")));
+            Assert.Empty(Env.Messages);
+        }
+
         /// <summary>
         /// A sample estimate (2.1 and 4.1.1, 10 cum each) locked, with TS and agreement numbers and
         /// one bidder chosen at the estimate rates with a 5% discount; justified = its analyses
