@@ -156,6 +156,21 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void SecondBillMaterialAndLabourReportShowsItsQuantities()
+        {
+            Agreed("ML2", true);
+            frmBill f = BillWithItems();
+            f.bNew_Click(null, EventArgs.Empty);
+            Assert.Equal(2, GlobalClass.subID);
+            f.bML_Click(null, EventArgs.Empty);
+            Env.Pump();
+            // Cement 0.16 t per cum of 4.1.1 (10 cum), stored under the estimate's sub-estimate 1.
+            ReportDocument d = Doc(Application.OpenForms.OfType<frmShowReport>().Last());
+            Assert.Equal("1.6", d.DataTables[0].Select("MatId = '0101'").Single()["cQty"].ToString());
+            Assert.Empty(Env.Messages);
+        }
+
+        [Fact]
         public void ExtraItemStatementWithItemRateMeasurementsAndReports()
         {
             Agreed("Extra");
@@ -255,6 +270,28 @@ namespace Esta12.Tests
             Env.Answer = DialogResult.Yes;
             s.bDelete_Click(null, EventArgs.Empty);
             Assert.Equal(0, Count("Select Count(*) From SubsItems") + Count("Select Count(*) From EstItems2") + Count("Select Count(*) From Subs"));
+        }
+
+        [Fact]
+        public void SubstituteMeasurementsReachTheStatementWhenTheSheetCloses()
+        {
+            Agreed("SubsMeas");
+            GlobalClass.tableEstItems = "SubsItems";
+            GlobalClass.tableExtraSubs = "Subs";
+            var s = new frmSubs();
+            s.Show();
+            s.bNew_Click(null, EventArgs.Empty);
+            s.txtFind.Text = "4.1.2";
+            s.btnFind_Click(null, EventArgs.Empty);
+            Pick(s.dgEst, "4.1.1");
+            Pick(s.dgMaster, "4.1.2");
+            s.btnAdd_Click(null, EventArgs.Empty);
+            s.bMeas_Click(null, EventArgs.Empty);
+            Measure(Application.OpenForms.OfType<frmEstMeas>().Single(), "Floor", "1", "5", "1.5");
+            Assert.Equal(7.5m, Convert.ToDecimal(s.dgItems.Rows[0].Cells["SQty"].Value));
+            // 7.5 cum at 5992.88.
+            Assert.Equal(44947m, Convert.ToDecimal(Env.Scalar(GlobalClass.cnEstCurrent, "Select Amount From Subs Where SubID = 1")));
+            Assert.Empty(Env.Messages);
         }
 
         /// <summary>
