@@ -240,6 +240,24 @@ namespace Esta12.Tests
                 "Copy: Copy measurements of 2.2 to 6.1", "Copy: Measurements copied successfully!" }, Env.Messages);
         }
 
+        [Fact]
+        public void MeasurementsFromTheControlPanelRepriceTheItemAndTotals()
+        {
+            Env.Start();
+            Env.NewEstimate("MeasAmt");
+            Add(Show(new frmEstItems()), "2.1");
+            Call(Show(new frmControlPanel()), "tMeasEdit_Click", null, EventArgs.Empty);
+            var m = Application.OpenForms.OfType<frmEstMeas>().Last();
+            MeasRow(m, 2, 10, 1.2m);
+            MeasRow(m, 3, 7.8m, 1);
+            Call(m, "btnSave_Click", null, EventArgs.Empty);
+            m.Close();
+            // 47.4 x 351.93 = 16681.48.
+            Assert.Equal(16681m, Amount("ItemId = '2.1'"));
+            Assert.Equal(16681m, Convert.ToDecimal(Env.Scalar(GlobalClass.cnEstCurrent, "Select GTotal From EstNames")));
+            Assert.Empty(Env.Messages);
+        }
+
         static T Show<T>(T f) where T : Form
         {
             f.Show();
