@@ -210,8 +210,10 @@ namespace Esta12
                 // bound.
                 dataGridView1.DataSource = null;
                 cdEstItemsM clEIL = new cdEstItemsM();
+                string tab = GlobalClass.tableEstItems;
                 GlobalClass.tableEstItems = "EstItems";
                 dataGridView1.DataSource = clEIL.getAnotherEstItems4Meas(cbEst.Text);
+                GlobalClass.tableEstItems = tab;
             }
             catch (Exception ex)
             {

@@ -258,6 +258,28 @@ namespace Esta12.Tests
             Assert.Empty(Env.Messages);
         }
 
+        [Fact]
+        public void MeasurementsCopiedFromAnotherEstimateReachTheSubEstimateItem()
+        {
+            Env.Start();
+            Env.NewEstimate("Src");
+            Env.Answer = DialogResult.Yes;
+            var f0 = Show(new frmEstItems());
+            Add(f0, "2.2");
+            f0.bMeas_Click(null, EventArgs.Empty);
+            MeasRow(Application.OpenForms.OfType<frmEstMeas>().Last(), 3, 2, 0);
+            Application.OpenForms.OfType<frmEstMeas>().Last().Close();
+            Env.NewEstimate("Dest");
+            new cdFormat().saveFormat(new cFormat { EstName = "Dest", subEst = true });
+            new cTenderers().getEstParams();
+            GlobalClass.tableEstItems = "EstItems1";
+            Add(Show(new frmEstItems()), "2.1");
+            GlobalClass.ItemID = "2.1";
+            var c = Show(new frmEstMeasC { estRID = Convert.ToInt64(Env.Scalar(GlobalClass.cnEstCurrent, "Select ID From EstItems1 Where ItemId = '2.1'")), destItemIN = 1 });
+            Call(c, "bSave_Click", null, EventArgs.Empty);
+            Assert.Equal(6.0, Env.Scalar(GlobalClass.cnEstCurrent, "Select Qty From EstItems1 Where ItemId = '2.1'"));
+        }
+
         static T Show<T>(T f) where T : Form
         {
             f.Show();
