@@ -2,9 +2,10 @@
  * The bill of quantities of a percentage-rate tender in Excel. frmControlPanel copies the shipped
  * template _percBOQ.xls to percBOQ.xls beside the program; this fills that copy (through NPOI) with
  * the schedule of work cReport.GetDetNit gives: the name of work beside the template's "Name of
- * work:" (row 2), the items from row 5 under the template's headings (row 4), then the total, a
- * blank cell for the percentage the tenderer quotes above (+) or below (-) the estimate, and the
- * amount that percentage gives. A message names the file; any failure shows its message instead.
+ * work:" (row 2), the items from row 5 under the template's headings (row 4), then the total of
+ * the items alone (not of the sub-total and total rows), a blank cell for the percentage the
+ * tenderer quotes above (+) or below (-) the estimate, and the amount that percentage gives. A
+ * message names the file; any failure shows its message instead.
  */
 using System;
 using System.Data;
@@ -49,7 +50,7 @@ namespace Esta12
                 // n is now the number of the last item's row as Excel counts (from 1).
                 IRow tot = sh.CreateRow(n + 1);
                 tot.CreateCell(2).SetCellValue("Total");
-                tot.CreateCell(7).SetCellFormula("SUM(H5:H" + n + ")");
+                clsToExcel.putValue(tot, 7, dt.Compute("Sum(OriginalAmount)", "GorI = 5"));
                 sh.CreateRow(n + 2).CreateCell(2).SetCellValue("Percentage quoted above (+) or below (-) the estimate");
                 IRow quoted = sh.CreateRow(n + 3);
                 quoted.CreateCell(2).SetCellValue("Amount quoted");

@@ -260,7 +260,7 @@ namespace Esta12.Tests
             Assert.True(item.RowNum >= 4);
             Assert.Equal(Amount("2.1"), item.GetCell(7).NumericCellValue, 2);
             IRow total = FindRow(sh, 2, "Total");
-            Assert.Equal("SUM(H5:H" + (total.RowNum - 1) + ")", total.GetCell(7).CellFormula);
+            Assert.Equal(Amount("2.1") + Amount("4.1.1"), total.GetCell(7).NumericCellValue, 2);
             Assert.Equal("Amount quoted", Cell(sh.GetRow(total.RowNum + 2), 2));
             Assert.StartsWith("Excel: Saved as", Env.Messages.Single());
 
@@ -277,6 +277,21 @@ namespace Esta12.Tests
             }
             Assert.Equal("_percBOQ.xls: Format File _percBOQ.xls is missing", Env.Messages.Last());
             cp.Dispose();
+        }
+
+        [Fact]
+        public void BOQTotalAddsTheItemsAlone()
+        {
+            Env.Start();
+            Env.NewEstimate("BOQTot");
+            AddItems();
+            new cEstSubTotals().EstSubTotals();
+            new cEstSubTotals().EstTotals();
+            typeof(frmControlPanel).GetMethod("tBOQInXls_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new frmControlPanel(), new object[] { null, EventArgs.Empty });
+            ISheet sh = Sheet("percBOQ.xls");
+            // The estimate's own Total row is listed too; the BOQ's total is two rows above "Amount quoted".
+            ICell total = sh.GetRow(FindRow(sh, 2, "Amount quoted").RowNum - 2).GetCell(7);
+            Assert.Equal(Amount("2.1") + Amount("4.1.1"), sh.Workbook.GetCreationHelper().CreateFormulaEvaluator().Evaluate(total).NumberValue, 2);
         }
 
         static void AddItems()
