@@ -2,7 +2,8 @@
  * Re-posts every analysis of the current sub-estimate in the tables GlobalClass routes to, the
  * deepest sub-analyses first (highest AnalysisLevel), so each parent takes its sub-analyses' new
  * rates; each item goes through cPostAnal in estimate mode. Then each item's justified amount
- * follows its new rate (JustPrice x Qty / NUnit, to the rupee when GlobalClass.roundJustAmount).
+ * follows its new rate (JustPrice x Qty / NUnit, to the rupee when GlobalClass.roundJustAmount),
+ * and the sub-totals and total are added again from them (cEstSubTotals).
  */
 using System;
 using System.Data;
@@ -43,6 +44,13 @@ namespace Esta12
                 cmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
                 cmd.ExecuteNonQuery();
                 cmd.Dispose();
+
+                cEstSubTotals st = new cEstSubTotals();
+                if (!(GlobalClass.shead || GlobalClass.Order.Equals("O")))
+                {
+                    st.addSubHeadTotals(GlobalClass.tableEstItems, GlobalClass.subID);
+                }
+                st.addTotal(GlobalClass.tableEstItems, GlobalClass.subID);
             }
             catch (Exception ex)
             {

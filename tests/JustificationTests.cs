@@ -323,6 +323,16 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void PostedAnalysesCarryTheJustifiedAmountsIntoSubTotalsAndTotal()
+        {
+            Est();
+            Copy();
+            Assert.Equal(Dec("Select Sum(JustAmount) From EstItems Where GorI = 5"), Dec("Select JustAmount From EstItems Where GorI = 50"));
+            Assert.Equal(Dec("Select Sum(JustAmount) From EstItems Where GorI = 5 And GroupID = (Select GroupID From EstItems Where ItemId = '2.1')"),
+                Dec("Select JustAmount From EstItems Where GorI = 0 And GroupID = (Select GroupID From EstItems Where ItemId = '2.1')"));
+        }
+
+        [Fact]
         public void ViewAnalysisShowsAndPrintsTheChosenItem()
         {
             Est();
