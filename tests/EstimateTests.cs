@@ -240,6 +240,46 @@ namespace Esta12.Tests
                 "Copy: Copy measurements of 2.2 to 6.1", "Copy: Measurements copied successfully!" }, Env.Messages);
         }
 
+        [Fact]
+        public void MeasurementsFromTheControlPanelRepriceTheItemAndTotals()
+        {
+            Env.Start();
+            Env.NewEstimate("MeasAmt");
+            Add(Show(new frmEstItems()), "2.1");
+            Call(Show(new frmControlPanel()), "tMeasEdit_Click", null, EventArgs.Empty);
+            var m = Application.OpenForms.OfType<frmEstMeas>().Last();
+            MeasRow(m, 2, 10, 1.2m);
+            MeasRow(m, 3, 7.8m, 1);
+            Call(m, "btnSave_Click", null, EventArgs.Empty);
+            m.Close();
+            // 47.4 x 351.93 = 16681.48.
+            Assert.Equal(16681m, Amount("ItemId = '2.1'"));
+            Assert.Equal(16681m, Convert.ToDecimal(Env.Scalar(GlobalClass.cnEstCurrent, "Select GTotal From EstNames")));
+            Assert.Empty(Env.Messages);
+        }
+
+        [Fact]
+        public void MeasurementsCopiedFromAnotherEstimateReachTheSubEstimateItem()
+        {
+            Env.Start();
+            Env.NewEstimate("Src");
+            Env.Answer = DialogResult.Yes;
+            var f0 = Show(new frmEstItems());
+            Add(f0, "2.2");
+            f0.bMeas_Click(null, EventArgs.Empty);
+            MeasRow(Application.OpenForms.OfType<frmEstMeas>().Last(), 3, 2, 0);
+            Application.OpenForms.OfType<frmEstMeas>().Last().Close();
+            Env.NewEstimate("Dest");
+            new cdFormat().saveFormat(new cFormat { EstName = "Dest", subEst = true });
+            new cTenderers().getEstParams();
+            GlobalClass.tableEstItems = "EstItems1";
+            Add(Show(new frmEstItems()), "2.1");
+            GlobalClass.ItemID = "2.1";
+            var c = Show(new frmEstMeasC { estRID = Convert.ToInt64(Env.Scalar(GlobalClass.cnEstCurrent, "Select ID From EstItems1 Where ItemId = '2.1'")), destItemIN = 1 });
+            Call(c, "bSave_Click", null, EventArgs.Empty);
+            Assert.Equal(6.0, Env.Scalar(GlobalClass.cnEstCurrent, "Select Qty From EstItems1 Where ItemId = '2.1'"));
+        }
+
         static T Show<T>(T f) where T : Form
         {
             f.Show();
