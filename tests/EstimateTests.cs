@@ -193,15 +193,7 @@ namespace Esta12.Tests
         public void MeasurementsAreCopiedFromAnotherItemAndEstimateAndPrinted()
         {
             Env.Start();
-            Env.NewEstimate("Src");
-            Env.Answer = DialogResult.Yes;
-            var f0 = Show(new frmEstItems());
-            Add(f0, "2.2");
-            f0.bMeas_Click(null, EventArgs.Empty);
-            var m0 = Application.OpenForms.OfType<frmEstMeas>().Last();
-            MeasRow(m0, 3, 2, 0);
-            m0.Close();
-
+            SourceEstimate();
             Env.NewEstimate("Dest");
             var f = Show(new frmEstItems());
             f.btnFind_Click(null, EventArgs.Empty);
@@ -262,13 +254,7 @@ namespace Esta12.Tests
         public void MeasurementsCopiedFromAnotherEstimateReachTheSubEstimateItem()
         {
             Env.Start();
-            Env.NewEstimate("Src");
-            Env.Answer = DialogResult.Yes;
-            var f0 = Show(new frmEstItems());
-            Add(f0, "2.2");
-            f0.bMeas_Click(null, EventArgs.Empty);
-            MeasRow(Application.OpenForms.OfType<frmEstMeas>().Last(), 3, 2, 0);
-            Application.OpenForms.OfType<frmEstMeas>().Last().Close();
+            SourceEstimate();
             Env.NewEstimate("Dest");
             new cdFormat().saveFormat(new cFormat { EstName = "Dest", subEst = true });
             new cTenderers().getEstParams();
@@ -278,6 +264,19 @@ namespace Esta12.Tests
             var c = Show(new frmEstMeasC { estRID = Convert.ToInt64(Env.Scalar(GlobalClass.cnEstCurrent, "Select ID From EstItems1 Where ItemId = '2.1'")), destItemIN = 1 });
             Call(c, "bSave_Click", null, EventArgs.Empty);
             Assert.Equal(6.0, Env.Scalar(GlobalClass.cnEstCurrent, "Select Qty From EstItems1 Where ItemId = '2.1'"));
+        }
+
+        /// <summary>An estimate Src whose 2.2 is measured 3 x 2; message boxes are answered Yes.</summary>
+        static void SourceEstimate()
+        {
+            Env.NewEstimate("Src");
+            Env.Answer = DialogResult.Yes;
+            var f0 = Show(new frmEstItems());
+            Add(f0, "2.2");
+            f0.bMeas_Click(null, EventArgs.Empty);
+            var m0 = Application.OpenForms.OfType<frmEstMeas>().Last();
+            MeasRow(m0, 3, 2, 0);
+            m0.Close();
         }
 
         static T Show<T>(T f) where T : Form
