@@ -68,6 +68,7 @@ namespace Esta12 {
                 SqlCeDataReader drV = cmdV.ExecuteReader();
                 cmdV.Dispose();
 
+                try {
                 while (drV.Read()) {
                     DBID = drV["DBID"].ToString();
                     ItemId = drV["ItemId"].ToString();
@@ -94,8 +95,10 @@ namespace Esta12 {
 
                     MatLab1(DBID, ItemId, occurs, Qty, fromSubID);
                 }
-
-                drV.Close();
+                }
+                finally {
+                    drV.Close();
+                }
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message, "CalcMatLab");
@@ -120,6 +123,7 @@ namespace Esta12 {
                 cmdV.Parameters.AddWithValue("Occurs", occurs);
                 SqlCeDataReader drV = cmdV.ExecuteReader();
 
+                try {
                 while (drV.Read()) {
                     offsetA = Convert.ToInt16(drV["OffsetNo"].ToString());
                     string matId = drV["Matid"].ToString();
@@ -169,8 +173,11 @@ namespace Esta12 {
                             break;
                     }
                 }
-
-                drV.Close();
+                }
+                finally {
+                    drV.Close();
+                    cmdV.Dispose();
+                }
             }
             catch (Exception ex) {
                 // The error is caught here, so CalcMatLab carries on with the next bill item.
