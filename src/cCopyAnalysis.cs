@@ -327,6 +327,7 @@ namespace Esta12
                     // added, and srNo moves past them for the rows that follow.
                     if (foundOH && offSetNo == 100 && !analVat)
                     {
+                        srNo++;
                         addNewRow(occurs, ItemIn, 101, srNo, dr, "", NAUnit);
                         srNo++;
                         addNewRow(occurs, ItemIn, 102, srNo, dr, "", NAUnit);
@@ -336,10 +337,11 @@ namespace Esta12
                         addNewRow(occurs, ItemIn, 104, srNo, dr, "", NAUnit);
                         srNo++;
                         addNewRow(occurs, ItemIn, 105, srNo, dr, "", NAUnit);
-                        srNo++;
                         analVat = true;
                     }
                 }
+                dr.Close();
+                cmd.Dispose();
             }
             catch (Exception exc)
             {
@@ -863,9 +865,13 @@ namespace Esta12
                     ds.Tables[0].Rows.Add(nr);
                 }
             }
+            dr.Close();
+            cmd.Dispose();
             // The command builder supplies the insert command for the new rows. Rows that already
             // existed are not changed.
             da.Update(ds, "EstAnalItems");
+            cmdBldr.Dispose();
+            da.Dispose();
         }
         /// <summary>
         /// Counts hierarchy rows for the HierId and Occurs. Passing a full item ID works as a check
