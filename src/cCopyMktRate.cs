@@ -29,23 +29,29 @@ namespace Esta12
                 cmd.Parameters.AddWithValue("LocID", LocID);
                 SqlCeDataReader srd = cmd.ExecuteReader();
                 cmd.Dispose();
-                while (srd.Read())
+                try
                 {
-                    vDBID = srd["DBID"].ToString();
-                    MatId = srd["MatId"].ToString();
-                    // A NULL in any rate column makes Convert.ToDecimal throw, and the catch below
-                    // then stops the remaining rows.
-                    MktPrice = Convert.ToDecimal(srd["MktPrice"]);
-                    BP = Convert.ToDecimal(srd["BP"]);
-                    Discount = Convert.ToDecimal(srd["Discount"]);
-                    ED = Convert.ToDecimal(srd["ED"]);
-                    VAT = Convert.ToDecimal(srd["VAT"]);
+                    while (srd.Read())
+                    {
+                        vDBID = srd["DBID"].ToString();
+                        MatId = srd["MatId"].ToString();
+                        // A NULL in any rate column makes Convert.ToDecimal throw, and the catch below
+                        // then stops the remaining rows.
+                        MktPrice = Convert.ToDecimal(srd["MktPrice"]);
+                        BP = Convert.ToDecimal(srd["BP"]);
+                        Discount = Convert.ToDecimal(srd["Discount"]);
+                        ED = Convert.ToDecimal(srd["ED"]);
+                        VAT = Convert.ToDecimal(srd["VAT"]);
 
-                    // Each row is written at once while the reader stays open on the master
-                    // connection; the updates go through the separate estimate connection.
-                    CopyMarketRate( vDBID, MatId, MktPrice, BP, Discount, ED, VAT);
+                        // Each row is written at once while the reader stays open on the master
+                        // connection; the updates go through the separate estimate connection.
+                        CopyMarketRate( vDBID, MatId, MktPrice, BP, Discount, ED, VAT);
+                    }
                 }
-                srd.Close();
+                finally
+                {
+                    srd.Close();
+                }
             }
             catch (Exception e)
             {
