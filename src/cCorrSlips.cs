@@ -21,9 +21,9 @@ namespace Esta12
                 SqlCeCommand cmd = new SqlCeCommand();
                 cmd.Connection = GlobalClass.cnMaster;
                 cmd.CommandText = "Update ItemsP2012 Set EFDescr = 'Over six storeys upto nine storeys' Where ItemId = '1.2.1'"; 
-                cmd.ExecuteReader();
+                cmd.ExecuteNonQuery();
                 cmd.CommandText = "Update ItemsP2012 Set EFDescr = 'Over nine storeys upto twelve storeys' Where ItemId = '1.2.2'"; 
-                cmd.ExecuteReader();
+                cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
             catch (Exception e1)
