@@ -196,7 +196,7 @@ namespace Esta12
         /// <summary>
         /// Copies the current Materials price of each undotted material that one item's analysis
         /// uses into that item's analysis lines. Rates are read from the tables of the DBID
-        /// argument, and each write goes through updateRateInAnal with GlobalClass.DBID as the
+        /// argument, and each write goes through updateRateInAnal with the same DBID as the
         /// table suffix.
         /// </summary>
         private void doMatRate2AnalNSItem(string DBID, string ItemID)
@@ -214,7 +214,7 @@ namespace Esta12
                 // whole pass for this item.
                 decimal mktprice = Convert.ToDecimal(SqlRdr1["Price"]);
 
-                updateRateInAnal(GlobalClass.DBID, ItemID, matid, mktprice);
+                updateRateInAnal(DBID, ItemID, matid, mktprice);
             }
 
             SqlRdr1.Close();
@@ -413,9 +413,12 @@ namespace Esta12
                     QDs.Tables[0].Rows.Add(QRow);
                 }
 
+                SqlDtrd1.Close(); SqlCmd1.Dispose();
+
                 // A single Update sends all added rows as inserts; if the source item has no
                 // lines, nothing is written.
                 QAdapt.Update(QDs, "Analysis");
+                QAdapt.Dispose();
             }
             catch (Exception e)
             {
@@ -699,7 +702,7 @@ namespace Esta12
         {
             try
             {
-                string sqlstmt = "Select ItemID, ItemID + '. ' + cast(EFDescr as nvarchar) Descr From Items" + GlobalClass.DBID;
+                string sqlstmt = "Select ItemID, ItemID + '. ' + cast(EFDescr as nvarchar(4000)) Descr From Items" + GlobalClass.DBID;
                 // gori is a byte concatenated directly into the filter, so only a number reaches
                 // the SQL.
                 sqlstmt += " Where DBID = @DBID And GorI <= " + gori + " Order By SortID";
@@ -1049,8 +1052,8 @@ namespace Esta12
                 string SortID = clsSortID.SortID(ItemId);
 
                 sqlstmt = "";
-                sqlstmt += " Insert Into Items" + GlobalClass.DBID + "(DBID, ItemId, EFDescr, EBDescr, GroupId, GorI, SortId, CementItem, NUnit, EUnit, NAUnit, Price, Analysis, Special, SRItem, leadType, R1, R2, R3, R4, R5, R10, R20, R21, R500, R550) ";
-                sqlstmt += " Values(@DBID, @ItemId, @EFDescr, Substring(@EFDescr, 1, 100), @GroupId, @GorI, @SortId, @CementItem, @NUnit, @EUnit, @NAUnit, @Price, 0, @special, 0, @leadType, @R1, @R2, @R3, @R4, @R5, @R10, @R20, @R21, @R500, @R550)";
+                sqlstmt += " Insert Into Items" + GlobalClass.DBID + "(DBID, ItemId, EFDescr, EBDescr, GroupId, GorI, SortId, CementItem, NUnit, EUnit, NAUnit, Price, Analysis, Special, SRItem, leadType, R1, R2, R3, R4, R5, R10, R20, R21, R500, R550, cement, wcement, bitumen) ";
+                sqlstmt += " Values(@DBID, @ItemId, @EFDescr, Substring(@EFDescr, 1, 100), @GroupId, @GorI, @SortId, @CementItem, @NUnit, @EUnit, @NAUnit, @Price, 0, @special, 0, @leadType, @R1, @R2, @R3, @R4, @R5, @R10, @R20, @R21, @R500, @R550, @cement, @wcement, @bitumen)";
 
                 SqlCeCommand SqlCmd = new SqlCeCommand(sqlstmt, GlobalClass.cnMaster);
                 SqlCmd.CommandText = sqlstmt;
@@ -1231,6 +1234,8 @@ namespace Esta12
                         QDs.Tables[0].Rows.Add(QRow);
                     }
                 }
+
+                SqlDtrd1.Close(); SqlCmd1.Dispose();
 
                 // Inserts all rows added above in one call; the rows loaded earlier are unchanged
                 // and are not rewritten.
