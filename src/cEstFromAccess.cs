@@ -264,6 +264,7 @@ namespace Esta12
             /// </summary>
             public void add2EstFromItems(string DBID, string fromTable)
             {
+                OleDbDataReader rs = null;
                 try
                 {
                     // Loads the whole target table so that the DataSet has its schema and NewRow
@@ -278,7 +279,7 @@ namespace Esta12
                     // Ordering by SortId makes rows get added and inserted in SortId order.
                     strCmd = "Select * From " + fromTable + " Order By SortId";
                     OleDbCommand AccCmd = new OleDbCommand(strCmd, conAcc);
-                    OleDbDataReader rs = AccCmd.ExecuteReader();
+                    rs = AccCmd.ExecuteReader();
                     // Every column is read by name. A column missing from the Access table throws
                     // at the first row and the catch below takes over, so none of this table's
                     // rows are saved, because Update comes only after the loop.
@@ -353,6 +354,7 @@ namespace Esta12
                 }
                 catch (Exception err)
                 {
+                    if (rs != null && !rs.IsClosed) rs.Close();
                     MessageBox.Show(err.Message, "add2EstFromItems");
                 }
             }
@@ -1171,9 +1173,9 @@ namespace Esta12
                         strCmd = "Update " + GlobalClass.tableAnalysis;
                         strCmd = strCmd + " Set AnalysisLevel = " + al.ToString();
                         // Level, NaUnit and SubID are written into the SQL text, while DBID and
-                        // ItemID go in as parameters. NaUnit is formatted with the current
+                        // ItemID go in as parameters. NaUnit is formatted with the invariant
                         // culture's decimal separator.
-                        strCmd = strCmd + ", NaUnit = " + NaUnit.ToString();
+                        strCmd = strCmd + ", NaUnit = " + NaUnit.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         strCmd = strCmd + " WHERE SubID = " + GlobalClass.subID.ToString();
                         strCmd = strCmd + " And DBID = @DBID";
                         strCmd = strCmd + " And ItemID = @ItemID";

@@ -33,6 +33,11 @@ namespace System.Data.OleDb
             get { return rdr[name]; }
         }
 
+        public bool IsClosed
+        {
+            get { return rdr.IsClosed; }
+        }
+
         public void Close()
         {
             rdr.Close();
