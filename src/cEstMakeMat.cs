@@ -150,7 +150,7 @@ namespace Esta12
                     catCode = drd["Cat"].ToString();
                     // Any category outside the known set is grouped under E: Cat "7" gives Cat1
                     // "E", while Cat "A" stays "A". Cat itself keeps the master value.
-                    if (ExcludeCat.IndexOf(catCode) < 0)
+                    if (catCode.Length == 0 || ExcludeCat.IndexOf(catCode) < 0)
                     {
                         catCode = "E";
                     }
@@ -159,6 +159,7 @@ namespace Esta12
 
                     dsaTab.Tables[0].Rows.Add(drTab);
                 }
+                drd.Close(); scmd.Dispose();
                 daTab.Update(dsaTab, GlobalClass.tableMaterials);
             }
             catch (Exception ex)
