@@ -176,8 +176,9 @@ namespace Esta12
             try
             {
                 String DBID, MatId;
-                String strSQL = "Select * From " + GlobalClass.tableMaterials + " Where Special=0";
+                String strSQL = "Select * From " + GlobalClass.tableMaterials + " Where SubID = @SubID And Special=0";
                 SqlCeCommand cmd = new SqlCeCommand(strSQL, GlobalClass.cnEstCurrent);
+                cmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
                 SqlCeDataReader rdr = cmd.ExecuteReader();
                 decimal MktPrice, exl, HL, Wastage, lead;
                 Boolean deptSupply;
@@ -562,6 +563,7 @@ namespace Esta12
                         }
                     }
                 }
+                cn.Dispose();
             }
             catch(Exception ex)
             {
