@@ -381,8 +381,8 @@ namespace Esta12
                         SNo = "0" + SNo;
                     }
 
-                    // The update matches by SortId alone, across every SubID in the table.
-                    sQry = "Update " + tabName + " Set HUnit = @HUnit, ItemNo = @ItemNo Where SortId = @SortId";
+                    // The update matches by SortId within this sub-estimate only.
+                    sQry = "Update " + tabName + " Set HUnit = @HUnit, ItemNo = @ItemNo Where SortId = @SortId And SubID = @SubID";
 
                     uCmd.CommandText = sQry;
                     uCmd.Parameters.Clear();
@@ -390,6 +390,7 @@ namespace Esta12
                     // ItemNo gets the raw SLNo, without the padding used for HUnit.
                     uCmd.Parameters.AddWithValue("ItemNo", drw["SLNo"]);
                     uCmd.Parameters.AddWithValue("SortId", SorID + "9999");
+                    uCmd.Parameters.AddWithValue("SubID", SubEstID);
 					uCmd.ExecuteNonQuery();
 				}
 
@@ -825,6 +826,9 @@ namespace Esta12
                 sStr = "Update " + tab + " Set DBID = @DBID Where SubID = @SubID And DBID='DBID'";
                 SqlCeCommand uCmd = new SqlCeCommand(sStr, GlobalClass.cnEstCurrent);
                 uCmd.Parameters.AddWithValue("SubId", subID);
+                uCmd.Parameters.AddWithValue("DBID", GlobalClass.DBID);
+                uCmd.ExecuteNonQuery();
+                uCmd.Parameters.RemoveAt("DBID");
 
                 sStr = "Delete " + tab + " Where SubID = @SubID And GorI In (0, 50)";
                 uCmd.CommandText = sStr;

@@ -39,5 +39,10 @@ namespace System.Data.SqlServerCe
         {
             List.Clear();
         }
+
+        public void RemoveAt(string parameterName)
+        {
+            List.Remove(this[parameterName]);
+        }
     }
 }
