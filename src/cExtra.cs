@@ -36,7 +36,7 @@ namespace Esta12
             {
                 MessageBox.Show(ex.Message, "getExtraList");
             }
-            return (ds.Tables[0]);
+            return (ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable());
         }
 
         /// <summary>
@@ -58,9 +58,8 @@ namespace Esta12
                 cmd.Dispose();
                 if (!o.Equals(System.DBNull.Value))
                 {
-                    // Convert.ToInt16 limits the maximum to 32767. A larger value raises an
-                    // OverflowException, which is caught, and the result stays 1.
-                    nID = System.Convert.ToInt16(o) + 1;
+                    // Convert.ToInt32 matches the int range used for SubID elsewhere in this class.
+                    nID = System.Convert.ToInt32(o) + 1;
                 }
             }
             catch (Exception ex)
@@ -105,7 +104,7 @@ namespace Esta12
             {
                 MessageBox.Show(ex.Message, "getExtraItems");
             }
-            return (ds.Tables[0]);
+            return (ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable());
         }
 
         /// <summary>
