@@ -212,6 +212,7 @@ namespace Esta12
             }
             catch (Exception ex)
             {
+                if (rdrSrc != null && !rdrSrc.IsClosed) rdrSrc.Close();
                 MessageBox.Show(ex.Message, "impAccess2007to2007");
             }
         }
@@ -485,7 +486,7 @@ namespace Esta12
                 cmdUpdate.CommandText = "Update Analysis" + DBID + " Set OffsetNo = 39 Where OffsetNo = 230";
                 cmdUpdate.ExecuteNonQuery();
 
-                if (DBID.Substring(1).Equals("E"))
+                if (DBID.Substring(0, 1).Equals("E"))
                 {
                     cmdUpdate.CommandText = "Update Analysis" + DBID + " Set OffsetNo = 255 Where MatID Like '%.%'";
                     cmdUpdate.ExecuteNonQuery();
@@ -599,12 +600,16 @@ namespace Esta12
 
 
                             NewSortID = s.SortID(NewID);
-                            impItemRow(NewID, GroupID, NewSortID);
 
                             if (rdrSrc["GorI"].ToString().Equals("5"))
                             { //Change ID from 1.1 to 1.1.19.1
                                 // Lines are read under the old ID and stored under the new one.
                                 impAnalAccess(OldID, NewID, NewSortID);
+                            }
+                            impItemRow(NewID, GroupID, NewSortID);
+
+                            if (rdrSrc["GorI"].ToString().Equals("5"))
+                            {
                                 e.doMakeHier(NewID);
                             }
                         }
