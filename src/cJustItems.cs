@@ -32,6 +32,8 @@ namespace Esta12
                 szSQL = "Select ItemId From "+GlobalClass.tableEstItems+" Where GorI = 5 And Just = 1";
                 cmd.CommandText = szSQL;
                 SqlCeDataReader dr = cmd.ExecuteReader();
+                try
+                {
                 while (dr.Read())
                 {
                     // ParentId must be cleared for each row, or prefixes from the previous item
@@ -53,8 +55,13 @@ namespace Esta12
                         updateJustItem(ParentId);
                     }
                 }
+                }
+                finally
+                {
                 // The reader is closed before the final update runs on the same connection.
                 dr.Close();
+                cmd.Dispose();
+                }
                 //For all items whose GorI is not 1 to 5, label them as notCement Items (0)
                 updateJustItemHeads();
 
