@@ -98,6 +98,7 @@ namespace Esta12 {
                 cmd.Dispose();
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, "getLowestIDnName");
+                throw;
             }
         }
         private void updateLowestPerc() {
@@ -183,7 +184,7 @@ namespace Esta12 {
                 string strSql = "Select DBID, ItemId, Occurs, Rate From TendererRatesV Where ContractorID = @contrID And Rate is not null";
                 SqlCeCommand cmd = new SqlCeCommand(strSql, GlobalClass.cnEstCurrent);
                 cmd.Parameters.AddWithValue("ContrID", contrID);
-                SqlCeDataReader dr = cmd.ExecuteReader();
+                using (SqlCeDataReader dr = cmd.ExecuteReader()) {
                 // updateLowestRate runs once per row while this reader is still open. Occurs
                 // passes through Int16, so values above 32767 throw and end the loop.
                 while (dr.Read()) {
@@ -194,6 +195,7 @@ namespace Esta12 {
                     updateLowestRate(DBID, ItemID, Occurs, Rate);
                 }
                 dr.Close();
+                }
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, "copyContrRates");
             }
