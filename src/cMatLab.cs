@@ -82,6 +82,8 @@ namespace Esta12
                 SqlCeDataReader myDR;
                 myDR = myCommand.ExecuteReader();
                 myCommand.Dispose();
+                try
+                {
                 while (myDR.Read())
                 {
                     strItemId = myDR["ItemId"].ToString();
@@ -90,7 +92,11 @@ namespace Esta12
                     MatLab1(strItemId, Occurs, qty);
 
                 }
-                myDR.Close();
+                }
+                finally
+                {
+                    myDR.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -124,6 +130,9 @@ namespace Esta12
                 SqlCeDataReader myDR;
 
                 myDR = myCommand.ExecuteReader();
+                myCommand.Dispose();
+                try
+                {
                 while (myDR.Read())
                 {
                     // The query keeps only this fixed list of OffsetNo values, so lines with any
@@ -182,7 +191,11 @@ namespace Esta12
                         }
                     }
                 }
-                myDR.Close();
+                }
+                finally
+                {
+                    myDR.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -287,8 +300,8 @@ namespace Esta12
 				while (myDR.Read())
 				{
 					strMatCat = myDR["Cat1"].ToString();
-					EstTotal = Convert.ToDecimal(myDR["EstTotal"].ToString());
-					JustTotal = Convert.ToDecimal(myDR["JustTotal"].ToString());
+					EstTotal = myDR["EstTotal"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(myDR["EstTotal"].ToString());
+					JustTotal = myDR["JustTotal"].Equals(DBNull.Value) ? 0 : Convert.ToDecimal(myDR["JustTotal"].ToString());
 					gEstTotal += EstTotal;
 					gJustTotal += JustTotal;
 					addTotal(strMatCat, EstTotal, JustTotal, "Total");
@@ -325,6 +338,7 @@ namespace Esta12
 				myCommand.Parameters.AddWithValue("Justified", JustTotal);
 				myCommand.Parameters.AddWithValue("Cat1", matCat);
 				myCommand.ExecuteScalar();
+				myCommand.Dispose();
 			}
 			catch (Exception ex)
 			{
@@ -356,6 +370,8 @@ namespace Esta12
 					myDR["Qty"] = tQty;
 				}
 				myAdapter.Update(myDS, GlobalClass.tableMaterials);
+				myBuilder.Dispose();
+				myAdapter.Dispose();
 			}
 			catch(Exception)
 			{
