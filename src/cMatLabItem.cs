@@ -177,7 +177,9 @@ namespace Esta12
                 cmd.Parameters.AddWithValue("dbid", dbid);
                 cmd.Parameters.AddWithValue("itemid", itemid);
                 cmd.Parameters.AddWithValue("Occurs", occurs);
-                SqlCeDataReader myReader = cmd.ExecuteReader();
+                using (cmd)
+                using (SqlCeDataReader myReader = cmd.ExecuteReader())
+                {
                 while (myReader.Read())
                 {
                     OffsetNo = Convert.ToInt16(myReader["OffsetNo"].ToString());
@@ -217,6 +219,7 @@ namespace Esta12
                     }
                 }
                 myReader.Close();
+                }
             }
             catch (Exception ex)
             {
@@ -581,7 +584,7 @@ namespace Esta12
                     {
                         // The "0000" row already holds a money amount from MatLabOthers, so it is
                         // used as is instead of being priced.
-                        other = Convert.ToDecimal(myReader["Qty"].ToString());
+                        other += Convert.ToDecimal(myReader["Qty"].ToString());
                     }
                     else
                     {
