@@ -251,8 +251,8 @@ namespace Esta12
 
                 cmdSel = "Select DBID, MatID, Price From Materials" + GlobalClass.DBID;
 
-                SqlCeCommand cmdGetMatRate = new SqlCeCommand(cmdSel, GlobalClass.cnMaster);
-                SqlCeDataReader dbData = cmdGetMatRate.ExecuteReader();
+                using (SqlCeCommand cmdGetMatRate = new SqlCeCommand(cmdSel, GlobalClass.cnMaster))
+                using (SqlCeDataReader dbData = cmdGetMatRate.ExecuteReader())
                 while (dbData.Read())
                 {
                     //Add new Rows
@@ -266,6 +266,7 @@ namespace Esta12
                 }
 
                 addItm.Update(dsmktData, "MarketRates");
+                addItm.Dispose();
             }
             catch (Exception ex)
             {
