@@ -1777,8 +1777,8 @@ namespace Esta12
 
         /// <summary>
         /// Finds the distinct items whose analysis lists this item as a material and runs PostAnal
-        /// on each. SubID 0 and Occurs 0 are passed, so in estimate mode only the parent rows
-        /// stored with those keys are selected. postAboveOnes is passed on, so the cascade
+        /// on each. In estimate mode each parent is posted with the SubID and Occurs stored on
+        /// its own analysis row. postAboveOnes is passed on, so the cascade
         /// continues upward.
         /// </summary>
         private void UpdateAboveAnalysis(SqlCeConnection cnMaster, int subID, string ItemID, byte bOccurs, bool postAboveOnes)
@@ -1787,15 +1787,19 @@ namespace Esta12
             {
                 SqlCeCommand com = new SqlCeCommand();
                 com.Connection = cnMaster;
-                string SQLCommand = "Select Distinct ItemId From " + tabAnalysis + " Where MatId  = @itemid";
+                string SQLCommand = "Select Distinct ItemId" + (blnEstAnalysis ? ", SubID, Occurs" : "") + " From " + tabAnalysis + " Where MatId  = @itemid";
                 com.CommandText = SQLCommand;
                 com.Parameters.AddWithValue("ItemID", ItemID);
-                SqlCeDataReader dr = com.ExecuteReader();
-                com.Dispose();
-                while (dr.Read())
+                using (SqlCeDataReader dr = com.ExecuteReader())
                 {
-                    string rItemID = dr["ItemId"].ToString();
-                    PostAnal(cnMaster, 0, rItemID, 0, postAboveOnes);
+                    com.Dispose();
+                    while (dr.Read())
+                    {
+                        string rItemID = dr["ItemId"].ToString();
+                        int rSubID = blnEstAnalysis ? Convert.ToInt32(dr["SubID"]) : subID;
+                        byte rOccurs = blnEstAnalysis ? Convert.ToByte(dr["Occurs"]) : bOccurs;
+                        PostAnal(cnMaster, rSubID, rItemID, rOccurs, postAboveOnes);
+                    }
                 }
             }
             catch (Exception ex)
