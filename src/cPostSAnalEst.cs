@@ -40,13 +40,19 @@ namespace Esta12
 				SqlCeDataReader objReader = cmd.ExecuteReader();
 				cmd.Dispose();
 
-				while (objReader.Read())
+				try
 				{
-					itemID = objReader["ItemId"].ToString();
-					obj.UpdateAnal(GlobalClass.cnEstCurrent, GlobalClass.cnEstCurrent, GlobalClass.subID, itemID, analType, false);
+					while (objReader.Read())
+					{
+						itemID = objReader["ItemId"].ToString();
+						obj.UpdateAnal(GlobalClass.cnEstCurrent, GlobalClass.cnEstCurrent, GlobalClass.subID, itemID, analType, false);
 
+					}
 				}
-				objReader.Close();
+				finally
+				{
+					objReader.Close();
+				}
 
 			}
 			catch (Exception ex)
