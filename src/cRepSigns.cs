@@ -521,7 +521,7 @@ namespace Esta12
             string Stamp5 = "";
             // Declared outside the try so it is in scope for the insert sequence built after the
             // reader closes.
-            SqlCeCommand cmd;
+            SqlCeCommand cmd = null;
 
             try
             {
@@ -575,6 +575,10 @@ namespace Esta12
             }
             catch (Exception ex)
             {
+            }
+            finally
+            {
+                if (cmd != null) cmd.Dispose();
             }
         }
 
