@@ -235,13 +235,15 @@ namespace Esta12
             {
                 string selectSql = "Select SHead From EstNames";
                 SqlCeDataReader objReader;
-                SqlCeCommand objCommand = new SqlCeCommand(selectSql, GlobalClass.cnEstCurrent);
-                objReader = objCommand.ExecuteReader();
-                while (objReader.Read())
+                using (SqlCeCommand objCommand = new SqlCeCommand(selectSql, GlobalClass.cnEstCurrent))
+                using (objReader = objCommand.ExecuteReader())
                 {
-                    // The cast needs a non-null boolean. A NULL value throws, retBool keeps its
-                    // earlier value, and the catch shows the message.
-                    retBool = (bool)objReader["SHead"];
+                    while (objReader.Read())
+                    {
+                        // The cast needs a non-null boolean. A NULL value throws, retBool keeps its
+                        // earlier value, and the catch shows the message.
+                        retBool = (bool)objReader["SHead"];
+                    }
                 }
             }
             catch (Exception ex)
@@ -426,7 +428,7 @@ namespace Esta12
                 selectSql += "EstNames AS N ON I.EstID = N.EstID Left JOIN EstItemsQM M On ";
                 selectSql += "I.SubID = M.SubID And I.ItemID = M.ItemID And I.ItemIn = M.ItemIN ";
                 if (SHead || GlobalClass.Order.Equals("O"))
-                { selectSql += " And GorI > 1 "; }
+                { selectSql += " Where I.GorI > 1 "; }
 
                 if (GlobalClass.Order.Equals("O"))
                 { selectSql += " ORDER BY I.ItemNo, I.ID"; }
@@ -1012,14 +1014,15 @@ namespace Esta12
             // Returned unchanged when the two totals are equal, when the estimated total is zero,
             // or when an exception stops the method early.
             string retStr = "Justified amount is at par the Estimated amount";
+            SqlCeCommand objCommand = null;
+            SqlCeDataReader objReader = null;
+            SqlCeDataReader objRR = null;
 
             try
             {
                 decimal curEstTot = 0;
                 decimal 
              curEstTenderFee = 0;
-                SqlCeCommand objCommand = null;
-                SqlCeDataReader objReader = null;
 
                 // The aggregate query returns one row. If no items match, the sums are NULL and
                 // cannot be parsed, so decimal.Parse throws and the catch leaves the default
@@ -1044,7 +1047,7 @@ namespace Esta12
                 cdFormat objFormat = new cdFormat();
                 // Reads the first row from getFormat for the current estimate. Its CostIndxVal,
                 // CostIndxPerc and TotAftCI columns feed the totals below.
-                SqlCeDataReader objRR = objFormat.getFormat(GlobalClass.EstID);
+                objRR = objFormat.getFormat(GlobalClass.EstID);
                 objRR.Read();
                 decimal CindxVal = System.Convert.ToDecimal(objRR["CostIndxVal"]);
                 decimal pCindxPerc = System.Convert.ToDecimal(objRR["CostIndxPerc"]);
@@ -1061,7 +1064,8 @@ namespace Esta12
                 {
                     // Sums OriginalAmount over all GorI 5 rows, without the Special and Just
                     // conditions used for the first total.
-                    curEstTenderFee = decimal.Parse(objReader["OriginalTotal"].ToString());
+                    if (objReader["OriginalTotal"] != DBNull.Value)
+                    { curEstTenderFee = decimal.Parse(objReader["OriginalTotal"].ToString()); }
                 }
                 objReader.Close();
 
@@ -1113,6 +1117,12 @@ namespace Esta12
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, "JustStatus");
+            }
+            finally
+            {
+                if (objRR != null) { objRR.Close(); }
+                if (objReader != null) { objReader.Close(); }
+                if (objCommand != null) { objCommand.Dispose(); }
             }
             return retStr;
         }
