@@ -176,11 +176,12 @@ namespace Esta12
                 // There is no existence check here; desigExists lets a caller test for the Desig
                 // first.
                 strSql = "Insert Into Signs (Desig, Stamp) Values (@Desig, @Stamp)";
-                cda = new SqlCeCommand(strSql, cn);
-                cda.Parameters.AddWithValue("Desig", desig);
-                cda.Parameters.AddWithValue("Stamp", stamp);
-                cda.ExecuteNonQuery();
-                cda.Dispose();
+                using (cda = new SqlCeCommand(strSql, cn))
+                {
+                    cda.Parameters.AddWithValue("Desig", desig);
+                    cda.Parameters.AddWithValue("Stamp", stamp);
+                    cda.ExecuteNonQuery();
+                }
             }
             catch (Exception ex)
             {
