@@ -269,7 +269,7 @@ namespace Esta12
                     {
                         lAdded = lead - 20;
 
-                        agreedPrice = r5 * 5 + r10 * 5 + r20 * 10 + (r21 * lAdded);
+                        agreedPrice = r5 + r10 * 5 + r20 * 10 + (r21 * lAdded);
 
                     }
 
@@ -329,12 +329,12 @@ namespace Esta12
             cmd.Parameters.AddWithValue("SubsItemID", SubsItemID);
 
             //-- Update ID in SubsItems
-            sql = "UPDATE SubsItems SET EstItemID = @EstItemId ";
+            sql = "UPDATE SubsItems SET EstItemID = @EstItemId WHERE SubID = @SubID ";
             cmd.CommandText = sql;
             cmd.ExecuteNonQuery();
 
             //-- Update ID in EstItems2
-            sql = "UPDATE EstItems2 SET EstItemID = @SubsItemID ";
+            sql = "UPDATE EstItems2 SET EstItemID = @SubsItemID WHERE SubID = @SubID ";
             cmd.CommandText = sql;
             cmd.ExecuteNonQuery();
 

@@ -273,6 +273,30 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void SubstituteLeadBeyondTwentyIsPricedBandByBand()
+        {
+            Agreed("SubsLead");
+            // The schedule's 2.2 as a lead item: 100 up to 5, then 20, 15 and 10 a unit of lead.
+            Env.Scalar(GlobalClass.cnMaster, "Update ItemsC2012 Set LeadType = 1, R5 = 100, R10 = 20, R20 = 15, R21 = 10 Where ItemId = '2.2'");
+            GlobalClass.tableEstItems = "SubsItems";
+            GlobalClass.tableExtraSubs = "Subs";
+            var s = new frmSubs();
+            s.Show();
+            s.bNew_Click(null, EventArgs.Empty);
+            s.txtFind.Text = "2.2";
+            s.btnFind_Click(null, EventArgs.Empty);
+            Pick(s.dgEst, "2.1");
+            Pick(s.dgMaster, "2.2");
+            s.btnAdd_Click(null, EventArgs.Empty);
+            s.dgStmts_SelectionChanged(null, EventArgs.Empty);
+            SetCells(s.dgItems.Rows[0], "SQty", 1.0, "SLead", 25.0);
+            s.bSave_Click(null, EventArgs.Empty);
+            // 100 + 5 x 20 + 10 x 15 + 5 x 10.
+            Assert.Equal(400m, Convert.ToDecimal(Env.Scalar(GlobalClass.cnEstCurrent, "Select AgreedPrice From SubsItems")));
+            Assert.Empty(Env.Messages);
+        }
+
+        [Fact]
         public void SubstituteMeasurementsReachTheStatementWhenTheSheetCloses()
         {
             Agreed("SubsMeas");
