@@ -465,7 +465,7 @@ namespace Esta12
                 // Each row contributes Rate * Qty / NUnit, the same formula as the Total column of
                 // getTendererRates, but only GorI 5 rows are summed.
                 sb += "SELECT Sum(R.Rate* E.Qty/E.NUnit) TotAmt ";
-                sb += "FROM EstItems AS E INNER JOIN TendererRatesV AS R ON E.DBID = R.DBID AND E.ItemId = R.ItemId ";
+                sb += "FROM EstItems AS E INNER JOIN TendererRatesV AS R ON E.DBID = R.DBID AND E.ItemId = R.ItemId AND E.Occurs = R.Occurs ";
                 sb += "Where R.ContractorID = @ContractorID And E.GorI = 5";
                 oCmd.CommandText = sb;
                 oCmd.Parameters.AddWithValue("ContractorID", GlobalClass.ContractorID);
@@ -539,12 +539,13 @@ namespace Esta12
         /// </summary>
         public void getEstParams()
         {
+            SqlCeDataReader dr = null;
 
             try
             {
                 string sb = "Select ItemOrder, Hindi, PrintOR, TenderNo, TSNo, AgreeNo, shead, TenderType, TotAftCI, GTotal, SubEst, EstDesc, strCond, Abc, strDC, BillDiscOnTotal, AAESNO, AAESHA from EstNames";
                 SqlCeCommand oCmd = new SqlCeCommand(sb, GlobalClass.cnEstCurrent);
-                SqlCeDataReader dr = oCmd.ExecuteReader();
+                dr = oCmd.ExecuteReader();
                 // If EstNames has more than one row, each row overwrites the globals, so the last
                 // row read wins.
                 while (dr.Read())
@@ -587,6 +588,13 @@ namespace Esta12
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Close();
+                }
             }
         }
 

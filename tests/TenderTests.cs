@@ -153,6 +153,20 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void AnItemOccurringTwiceIsTotalledOncePerOccurrence()
+        {
+            Sample("Twice", true);
+            new cdCopyItem { srcTable = "ItemsC2012" }.addItem("EstItems", 1, "2.1", 1);
+            new cdEstItems().updateQty(Convert.ToInt64(Num("Select ID From EstItems Where ItemId = '2.1' And Occurs = 2")), 10);
+            var f = new frmTenderers();
+            f.Show();
+            AddBidder(f, "Alpha Builders", "111", 340, 4400, "0");
+            // 2 x 3400 + 44000.
+            Assert.Equal(50800m, Num("Select Total From Tenderer"));
+            f.Close();
+        }
+
+        [Fact]
         public void ItemRateComparativeStatementNamesTheLowestBidderAndTheStamps()
         {
             var f = TwoBidders("Comp");
