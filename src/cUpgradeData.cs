@@ -99,6 +99,7 @@ namespace Esta12
                 // deletions above.
                 SqlCeEngine en = new SqlCeEngine("Data Source=" + GlobalClass.DBPath + "\\master; Password = " + GlobalClass.dhearu);
                 en.Shrink();
+                en.Dispose();
 
                 strReturn = strReturn + "Rows affected \r\n";
                 strReturn = strReturn + "       Items   : " + i.ToString() + "\r\n";
@@ -109,6 +110,7 @@ namespace Esta12
             }
             catch (Exception e)
             {
+                if (connSrc != null) connSrc.Close();
                 MessageBox.Show(e.Message, "doUpgrade");
             }
             return strReturn;
@@ -168,6 +170,7 @@ namespace Esta12
                 objItem.copyItemRow(dr, rdrSrc, false);
                 ds.Tables[0].Rows.Add(dr);
             }
+            rdrSrc.Close(); cmd.Dispose();
             daDest.Update(ds, "Items" + DBID);
         }
 
@@ -197,6 +200,7 @@ namespace Esta12
                 objItem.copyItemHierRow(dr, rdrSrc, false);
                 ds.Tables[0].Rows.Add(dr);
             }
+            rdrSrc.Close(); cmd.Dispose();
             daDest.Update(ds, "ItemHier" + DBID);
         }
 
@@ -251,6 +255,7 @@ namespace Esta12
                 copyMatRow(dr);
                 ds.Tables[0].Rows.Add(dr);
             }
+            rdrSrc.Close(); cmdSrc.Dispose();
             daDest.Update(ds, "Materials" + DBID);
         }
 
@@ -473,10 +478,10 @@ namespace Esta12
                 string strSql = "";
                 SqlCeCommand cmd = new SqlCeCommand(strSql, cn);
 
-                strSql = "update " + tableName + " set offsetno = 27 where matid in ('1.2.a', ' 1.2.c') And AnalysisLevel < 6";
+                strSql = "update " + tableName + " set offsetno = 27 where matid in ('1.2.a', '1.2.c') And AnalysisLevel < 6";
                 cmd.CommandText = strSql; cmd.ExecuteNonQuery();
 
-                strSql = "update " + tableName + " set offsetno = 28 where matid in ('1.2.b', ' 1.2.d') And AnalysisLevel < 6";
+                strSql = "update " + tableName + " set offsetno = 28 where matid in ('1.2.b', '1.2.d') And AnalysisLevel < 6";
                 cmd.CommandText = strSql; cmd.ExecuteNonQuery();
 
                 strSql = "update " + tableName + " set offsetno = 31 where matid = '1.1.A' And AnalysisLevel < 6";
