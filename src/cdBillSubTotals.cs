@@ -19,8 +19,8 @@ namespace Esta12
     {
         /// <summary>
         /// Adjustment amounts and the percentage, set by calcDiscEnh and read by addTotals. They
-        /// persist between calls, so if calcDiscEnh fails after its message box, addTotals uses the
-        /// values from the previous run, or zero on a new instance.
+        /// are cleared at the start of each calcDiscEnh call, so if it fails after its message box,
+        /// addTotals uses no adjustment.
         /// </summary>
         decimal toAddA, toAddNet, toAddSavings, toAddExcess, toAddAmtAgr, dDiscPerc;
         /// <summary>
@@ -101,8 +101,8 @@ namespace Esta12
                 UpdateuptoDateAmt(AAmtAfter);
 
 
-                // Only the sign of toAddA chooses the branch. When it is zero, neither the GorI 7
-                // row nor the GorI 8 row is written or updated.
+                // Only the sign of toAddA chooses the branch. When it is zero, any existing GorI 7
+                // and GorI 8 rows are removed.
                 if (toAddA > 0)
                 {
 
@@ -110,11 +110,12 @@ namespace Esta12
                     if (bItemFound)
                     {
                         updateSHeadTotal("999999", toAddNet, toAddA, 7, toAddAmtAgr, toAddSavings, toAddExcess);
+                        updateSHeadDescr("999999", 7, "Enhancement @" + dDiscPerc.ToString() + "%");
                     }
                     else
                     {
-                        // The label carrying the percentage is set only on insert;
-                        // updateSHeadTotal leaves an existing row's description as it is.
+                        // The label carrying the percentage is written on insert and again by
+                        // updateSHeadDescr when an existing row is updated.
                         insertSHeadTotal("99", "999999", toAddNet, toAddA, 7, "Enhancement @" + dDiscPerc.ToString() + "%", toAddAmtAgr, toAddSavings, toAddExcess);
                     }
 
@@ -148,6 +149,7 @@ namespace Esta12
                     if (bItemFound)
                     {
                         updateSHeadTotal("999999", toAddNet, toAddA, 7, toAddAmtAgr, toAddSavings, toAddExcess);
+                        updateSHeadDescr("999999", 7, "Discount @" + dDiscPerc.ToString() + "%");
                     }
                     else
                     {
@@ -163,6 +165,12 @@ namespace Esta12
                     {
                         insertSHeadTotal("99", "999999", NetAmtAfter, AAmtAfter, 8, "Net Amount", AgrAmtAfter, SavingsAfter, ExcessAfter);
                     }
+                }
+
+                if (toAddA == 0)
+                {
+                    deleteSHeadTotal("999999", 7);
+                    deleteSHeadTotal("999999", 8);
                 }
 
                 // The GorI 9 row stores the rounded net amount in NetAmount, while its other
@@ -281,6 +289,38 @@ namespace Esta12
             catch (Exception exp) { MessageBox.Show(exp.Message, "updateSHeadTotal"); }
         }
 
+        private void updateSHeadDescr(string sortID, int intGorI, string descr)
+        {
+            try
+            {
+                string strCmd = "Update BillsItems Set EBDescr = @EBDescr, EFDescr = @EFDescr Where SubID = @SubID And SortID = @SortID And GorI = @GorI";
+                SqlCeCommand cmd = new SqlCeCommand(strCmd, GlobalClass.cnEstCurrent);
+                cmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
+                cmd.Parameters.AddWithValue("SortID", sortID);
+                cmd.Parameters.AddWithValue("GorI", intGorI);
+                cmd.Parameters.AddWithValue("EBDescr", descr);
+                cmd.Parameters.AddWithValue("EFDescr", descr);
+                cmd.ExecuteNonQuery();
+                cmd.Dispose();
+            }
+            catch (Exception exp) { MessageBox.Show(exp.Message, "updateSHeadDescr"); }
+        }
+
+        private void deleteSHeadTotal(string sortID, int intGorI)
+        {
+            try
+            {
+                string strCmd = "Delete From BillsItems Where SubID = @SubID And SortID = @SortID And GorI = @GorI";
+                SqlCeCommand cmd = new SqlCeCommand(strCmd, GlobalClass.cnEstCurrent);
+                cmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
+                cmd.Parameters.AddWithValue("SortID", sortID);
+                cmd.Parameters.AddWithValue("GorI", intGorI);
+                cmd.ExecuteNonQuery();
+                cmd.Dispose();
+            }
+            catch (Exception exp) { MessageBox.Show(exp.Message, "deleteSHeadTotal"); }
+        }
+
         /// <summary>
         /// Reads the percentage and turns it into whole-number adjustment amounts. It sums only the
         /// rows with GorI 5 and ItemIn 1, so the adjustment base can be smaller than the totals in
@@ -291,13 +331,15 @@ namespace Esta12
             try
             {
 
+                toAddA = 0; toAddNet = 0; toAddAmtAgr = 0; toAddSavings = 0; toAddExcess = 0; dDiscPerc = 0;
+
                 // The query has no Where clause, so ExecuteScalar returns the first row's
                 // DiscPerc. With no rows it returns null, which Convert.ToDecimal turns into 0,
                 // giving no adjustment.
                 string strCmd = "Select DiscPerc From EstNames";
                 SqlCeCommand cmd = new SqlCeCommand(strCmd, GlobalClass.cnEstCurrent);
                 object obj = cmd.ExecuteScalar();
-                dDiscPerc = Convert.ToDecimal(obj);
+                dDiscPerc = (obj == null || obj.Equals(DBNull.Value)) ? 0 : Convert.ToDecimal(obj);
                 cmd.Dispose();                
 
 

@@ -52,6 +52,13 @@ namespace Esta12.Tests
             Assert.Equal(new[] { 57058.64m, 2853m, 1141m, 100m, 3894m }, Bill(1, "UptoDateAmt", "SDAmt", "ITAmt", "EMDDeducted", "TotDed"));
             Assert.Equal(4, Count("Select Count(*) From BillsItems Where Special = 1"));
             Assert.Empty(Env.Messages);
+            // The agreed percentage changed later: an enhancement relabels the row, nil removes it.
+            new cTenderers().updateAgreementDisc(5);
+            f.bTotals_Click(null, EventArgs.Empty);
+            Assert.Equal("Enhancement @5%", Env.Scalar(GlobalClass.cnEstCurrent, "Select EFDescr From BillsItems Where GorI = 7"));
+            new cTenderers().updateAgreementDisc(0);
+            f.bTotals_Click(null, EventArgs.Empty);
+            Assert.Equal(0, Count("Select Count(*) From BillsItems Where GorI In (7, 8)"));
         }
 
         [Fact]
