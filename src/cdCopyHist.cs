@@ -29,9 +29,12 @@ namespace Esta12
                 // The source file is opened in GlobalClass.EstPath under the given file name with
                 // the shared password.
                 string dsn = "Data Source=" + GlobalClass.EstPath + "\\" + srcDBName + ";Persist Security Info=False; Password =" + GlobalClass.dhearu;
-                SqlCeDataAdapter MyDA1 = new SqlCeDataAdapter(strSql, dsn);
                 DataSet MyDS1 = new DataSet();
-                MyDA1.Fill(MyDS1, "History");
+                using (SqlCeConnection cn1 = new SqlCeConnection(dsn))
+                using (SqlCeDataAdapter MyDA1 = new SqlCeDataAdapter(strSql, cn1))
+                {
+                    MyDA1.Fill(MyDS1, "History");
+                }
                 // Both tables must already hold at least one row; only the first row on each side
                 // is used, and any other rows are ignored.
                 DataRow srcRow = MyDS1.Tables[0].Rows[0];
