@@ -128,7 +128,9 @@ namespace Esta12
                 strSql = "Select * From " + this.srcTable + " Where ItemId = @ItemId";
                 SqlCeCommand cmd = new SqlCeCommand(strSql, GlobalClass.cnMaster);
                 cmd.Parameters.AddWithValue("ItemId", ItemID);
-                SqlCeDataReader rst = cmd.ExecuteReader();
+                using (cmd)
+                using (SqlCeDataReader rst = cmd.ExecuteReader())
+                {
                 while (rst.Read())
                 {
                     DataRow theRow = MyDS.Tables[0].NewRow();
@@ -226,6 +228,7 @@ namespace Esta12
                     }
                     MyDS.Tables[0].Rows.Add(theRow);
                 }
+                }
                 // The rows are inserted only here, so an error while reading leaves the
                 // destination table unchanged.
                 MyDA.Update(MyDS, toTable);
@@ -245,18 +248,21 @@ namespace Esta12
             {
                 string strSql = "";
                 strSql = strSql + "Select ItemID From " + tableName;
-                // The items are looked up with the SubID argument, but their parents are added
-                // under GlobalClass.subID.
+                // The items are looked up with the SubID argument, and their parents are added
+                // under the same SubID.
                 strSql = strSql + " WHERE SubID = @SubID And GorI = 5 ";
                 strSql = strSql + " ORDER BY ID";
                 SqlCeCommand aCMD = new SqlCeCommand(strSql, GlobalClass.cnEstCurrent);
                 aCMD.Parameters.AddWithValue("SubID", SubID);
-                SqlCeDataReader aRST = aCMD.ExecuteReader();
                 DataTable theTab = new DataTable();
+                using (aCMD)
+                using (SqlCeDataReader aRST = aCMD.ExecuteReader())
+                {
                 // The reader is loaded into a table and closed before any inserts, so addSubHead
                 // can use the same connection.
                 theTab.Load(aRST);
                 aRST.Close();
+                }
 
                 string lItemID, rItemID;
                 string[] itemIDs;
@@ -267,7 +273,7 @@ namespace Esta12
                     rItemID = itemIDs[0];
                     // Each parent is written before the next row is handled, so a second child of
                     // the same parent finds the parent and adds nothing.
-                    addSubHead(tableName, GlobalClass.subID, rItemID);
+                    addSubHead(tableName, SubID, rItemID);
                 }
             }
             catch (Exception ex)
