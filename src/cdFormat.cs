@@ -29,14 +29,17 @@ namespace Esta12
         public string getDBIDInEst(string cns)
         {
             string ret = "";
+            SqlCeConnection cn = null;
+            SqlCeCommand cmd = null;
+            SqlCeDataReader dr = null;
             try
             {
-                SqlCeConnection cn = new SqlCeConnection(cns);
+                cn = new SqlCeConnection(cns);
                 cn.Open();
 
                 string strSQL = "Select DBID From EstItems Where GorI = 1";
-                SqlCeCommand cmd = new SqlCeCommand(strSQL, cn);
-                SqlCeDataReader dr = cmd.ExecuteReader();
+                cmd = new SqlCeCommand(strSQL, cn);
+                dr = cmd.ExecuteReader();
                 // The break means the loop body runs at most once, so only the first matching row
                 // the engine returns is used.
                 while (dr.Read())
@@ -51,6 +54,12 @@ namespace Esta12
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "getDBIDInEst");
+            }
+            finally
+            {
+                if (dr != null) dr.Close();
+                if (cmd != null) cmd.Dispose();
+                if (cn != null) cn.Dispose();
             }
             return ret;
         }
