@@ -75,8 +75,14 @@ namespace Esta12
                 cmd.Parameters.AddWithValue("Cost", hist.Cost);
                 // The affected-row count is discarded, so an update that matches no row raises no
                 // message.
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    cmd.Dispose();
+                }
             }
             catch (Exception ex)
             {
