@@ -439,11 +439,11 @@ namespace Esta12 {
                 L3++;
                 L4 = 0;
                 // The second lettered row's first child, with L2 = 2 and L3 = 1, reads (b.1).
-                NoABC = "(" + (char)(L2 + 96) + "." + L3.ToString() + ")";
+                NoABC = "(" + ((L2 - 1) / 26 > 0 ? "a" : "") + (char)((L2 - 1) % 26 + 97) + "." + L3.ToString() + ")";
             }
             else if (i.Equals(4)) {
                 L4++;
-                NoABC = "(" + (char)(L2 + 96) + "." + L3.ToString() + "." + L4.ToString() + ")";
+                NoABC = "(" + ((L2 - 1) / 26 > 0 ? "a" : "") + (char)((L2 - 1) % 26 + 97) + "." + L3.ToString() + "." + L4.ToString() + ")";
             }
             return NoABC;
         }
