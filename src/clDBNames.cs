@@ -739,7 +739,7 @@ namespace Esta12
                 cmd.ExecuteNonQuery();
                 // The key combines DBID and MatId, so a MatId may repeat only under different
                 // DBIDs.
-                cmd.CommandText = "ALTER TABLE [Materials" + newDBID + "] ADD CONSTRAINT [PK__Materials__000000000000020111] PRIMARY KEY ([DBID],[MatId])";
+                cmd.CommandText = "ALTER TABLE [Materials" + newDBID + "] ADD CONSTRAINT [PK__Materials" + newDBID + "__000000000000020111] PRIMARY KEY ([DBID],[MatId])";
                 cmd.ExecuteNonQuery();
 
                 strSql = "";
@@ -751,7 +751,7 @@ namespace Esta12
                 strSql += ")";
                 cmd.CommandText = strSql;
                 cmd.ExecuteNonQuery();
-                cmd.CommandText = "ALTER TABLE [Locations" + newDBID + "] ADD CONSTRAINT [PK__Locations__0000000000000D4A56] PRIMARY KEY ([LocID])";
+                cmd.CommandText = "ALTER TABLE [Locations" + newDBID + "] ADD CONSTRAINT [PK__Locations" + newDBID + "__0000000000000D4A56] PRIMARY KEY ([LocID])";
                 cmd.ExecuteNonQuery();
                 cmd.CommandText = "CREATE UNIQUE INDEX [UQ__Locations__00000000000004DD] ON [Locations" + newDBID + "] ([LocName] ASC)";
                 cmd.ExecuteNonQuery();
@@ -769,7 +769,7 @@ namespace Esta12
                 strSql += ")";
                 cmd.CommandText = strSql;
                 cmd.ExecuteNonQuery();
-                cmd.CommandText = "ALTER TABLE [MarketRates" + newDBID + "] ADD CONSTRAINT [PK__MarketRates__00000000000004FC79] PRIMARY KEY ([ID])";
+                cmd.CommandText = "ALTER TABLE [MarketRates" + newDBID + "] ADD CONSTRAINT [PK__MarketRates" + newDBID + "__00000000000004FC79] PRIMARY KEY ([ID])";
                 cmd.ExecuteNonQuery();
 
                 // ItemHier gets no primary key or index. Duplicate ItemId and HierId pairs are
@@ -817,7 +817,7 @@ namespace Esta12
                 cmd.CommandText = strSql;
                 cmd.ExecuteNonQuery();
 
-                cmd.CommandText = "ALTER TABLE [Analysis" + newDBID + "] ADD CONSTRAINT [PK__Analysis__000000000000027A1] PRIMARY KEY ([ID])";
+                cmd.CommandText = "ALTER TABLE [Analysis" + newDBID + "] ADD CONSTRAINT [PK__Analysis" + newDBID + "__000000000000027A1] PRIMARY KEY ([ID])";
                 cmd.ExecuteNonQuery();
 
                 // The two indexes cover lookups of analysis lines by material and by item.
