@@ -9,14 +9,18 @@ namespace Esta12
         {
             string adminMail1 = "support@estimate-vendor.example";
             NetworkCredential loginInfo = new NetworkCredential(adminMail1, "YOUR_SMTP_PASSWORD");
-            SmtpClient smtp = new SmtpClient("smtp.gmail.com", 587);
-            smtp.UseDefaultCredentials = false;
-            smtp.Credentials = loginInfo;
-            smtp.EnableSsl = true;
+            using (SmtpClient smtp = new SmtpClient("smtp.gmail.com", 587))
+            {
+                smtp.UseDefaultCredentials = false;
+                smtp.Credentials = loginInfo;
+                smtp.EnableSsl = true;
 
-            MailMessage msg = new MailMessage(adminMail1, emailadd, "Password of Esta12", "Your password is " + currentPassword);
-            msg.IsBodyHtml = false;
-            smtp.Send(msg);
+                using (MailMessage msg = new MailMessage(adminMail1, emailadd, "Password of Esta12", "Your password is " + currentPassword))
+                {
+                    msg.IsBodyHtml = false;
+                    smtp.Send(msg);
+                }
+            }
 
         }
     }
