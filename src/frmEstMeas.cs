@@ -13,6 +13,7 @@ namespace Esta12
 	{
 		private IContainer components;
         public byte ItemIN;
+		private bool saveFailed;
 		private DataGridView dgMeas;
 		private ToolStrip toolStrip1;
 		private ToolStripButton bDelete;
@@ -191,12 +192,13 @@ namespace Esta12
 		private void bSave_Click(object sender, EventArgs e)
 		{
 			this.doSave();
-			this.bSave.Enabled = false;
-			this.btnSave.Enabled = false;
+			this.bSave.Enabled = this.saveFailed;
+			this.btnSave.Enabled = this.saveFailed;
 		}
 
 		private void doSave()
 		{
+			this.saveFailed = false;
 			try
 			{
 				decimal num = new decimal();
@@ -264,6 +266,7 @@ namespace Esta12
 			}
 			catch (Exception ex)
 			{
+				this.saveFailed = true;
 				MessageBox.Show(ex.Message, "Save");
 			}
 		}
@@ -304,6 +307,10 @@ namespace Esta12
 			try
 			{
 				this.doSave();
+				if (this.saveFailed)
+				{
+					return;
+				}
                 cdEstItemsM adPB = new cdEstItemsM();
 				adPB.addEstMeas(this.ItemIN, this.lblDBID.Text, this.lblItemID.Text, this.lblOccurs.Text);
 				this.loadDgMeas();
@@ -435,7 +442,7 @@ namespace Esta12
 				else if (dialogResult == DialogResult.Yes)
 				{
 					this.doSave();
-					e.Cancel = false;
+					e.Cancel = this.saveFailed;
 				}
 				else
 				{
@@ -455,8 +462,8 @@ namespace Esta12
 		private void btnSave_Click(object sender, EventArgs e)
 		{
 			this.doSave();
-			this.bSave.Enabled = false;
-			this.btnSave.Enabled = false;
+			this.bSave.Enabled = this.saveFailed;
+			this.btnSave.Enabled = this.saveFailed;
 		}
 		private void makeEstItems()
 		{
@@ -540,6 +547,10 @@ namespace Esta12
                 if (this.bSave.Enabled)
                 {
                     doSave();
+                    if (this.saveFailed)
+                    {
+                        return;
+                    }
                     this.bSave.Enabled = false;
                     this.btnSave.Enabled = false;
                 }
