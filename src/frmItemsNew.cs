@@ -32,6 +32,7 @@ namespace Esta12
         /// ItemId is the current row's column 0.
         /// </summary>
         string gori, under, GorIunder, ItemId;
+        bool addFailed;
 
         public frmItemsNew()
         {
@@ -207,12 +208,13 @@ namespace Esta12
 
         private void getItem()
         {
+            System.Data.SqlServerCe.SqlCeDataReader dr = null;
             try
             {
                 cEditItem ei = new cEditItem();
                 // Everything below runs once per row the reader returns. If it returns none, the
                 // panel keeps its previous contents and the Save state is left unchanged.
-                System.Data.SqlServerCe.SqlCeDataReader dr = ei.getItem(ItemId);
+                dr = ei.getItem(ItemId);
                 byte leadid = 0;
                 while (dr.Read())
                 {
@@ -308,15 +310,23 @@ namespace Esta12
             {
                 MessageBox.Show(ex.Message, "getItem");
             }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Dispose();
+                }
+            }
 
 
         }
         private void getItem1()
         {
+            System.Data.SqlServerCe.SqlCeDataReader dr = null;
             try
             {
                 cEditItem ei = new cEditItem();
-                System.Data.SqlServerCe.SqlCeDataReader dr = ei.getItem(ItemId);
+                dr = ei.getItem(ItemId);
                 // This local gori hides the field, so reading a row here does not change the kind
                 // chosen for the record being added.
                 string gori = "";
@@ -357,6 +367,13 @@ namespace Esta12
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "getItem");
+            }
+            finally
+            {
+                if (dr != null)
+                {
+                    dr.Dispose();
+                }
             }
 
 
@@ -560,6 +577,8 @@ namespace Esta12
                 txt51km.Text = "";
                 chkItem.Checked = false;
                 cbAnalysis.Checked = false;
+                chkDerived.Checked = false;
+                txtLeadUnit.Text = "";
                 srItem = false;
                 // newItem is set here, so every path that starts an addition goes through
                 // initFlds.
@@ -583,11 +602,15 @@ namespace Esta12
         {
             try
             {
-                // New mode is always left after doAdd returns, because doAdd catches and reports
-                // its own errors instead of throwing.
+                // New mode is left only when doAdd succeeds. doAdd catches and reports its own
+                // errors instead of throwing, so a failure keeps the entered record open.
                 if (newItem)
                 {
                     doAdd();
+                    if (addFailed)
+                    {
+                        return;
+                    }
                     enableNew(false);
                     newItem = false;
                 }
@@ -610,8 +633,8 @@ namespace Esta12
                         doUpdate();
                     }
                 }
-                // On every branch the form returns to browsing and the grid reloads for the
-                // selected heading. That reload reselects row 0 and loads its details.
+                // Unless the insert failed, the form returns to browsing and the grid reloads for
+                // the selected heading. That reload reselects row 0 and loads its details.
                 enableEdit(false);
                 loadItems(cbSHead.SelectedValue.ToString());
             }
@@ -622,6 +645,7 @@ namespace Esta12
         }
         private void doAdd()
         {
+            addFailed = false;
             try
             {
                 cEditItem ei = new cEditItem();
@@ -675,6 +699,7 @@ namespace Esta12
             }
             catch (Exception ex)
             {
+                addFailed = true;
                 MessageBox.Show(ex.Message, "doAdd");
             }
 
@@ -1084,9 +1109,11 @@ namespace Esta12
             try
             {
                 // The item ID is cleared before reloading so Delete and Analysis do not act on a
-                // row from the previous heading. Clearing it fires TextChanged, and loading the
-                // first row's details then disables Save again.
+                // row from the previous heading. Clearing it fires TextChanged, so Save is
+                // disabled again straight away in case no row loads.
                 txtItemId.Text = "";
+                bSave.Enabled = false;
+                btnSave.Enabled = false;
                 loadItems(cbSHead.SelectedValue.ToString());
             }
             catch (Exception ex)
