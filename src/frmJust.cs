@@ -775,6 +775,7 @@ namespace Esta12
             try
             {
                 int colNo = ((DataGridView)sender).CurrentCell.ColumnIndex;
+                e.Control.KeyPress -= new KeyPressEventHandler(TextboxNumeric_KeyPress);
                 if (colNo == 5 || colNo == 6 )
                 {
                     e.Control.KeyPress += new KeyPressEventHandler(TextboxNumeric_KeyPress);
