@@ -121,37 +121,43 @@ namespace Esta12
                 string strName = "";
                 decimal QAmount = 0;
                 SqlCeDataReader dr = c.getTendererNames();
-                while (dr.Read())
+                try
                 {
-                    tenderers[i] = dr["Name"].ToString();
-                    total[i] = decimal.Parse(dr["Total"].ToString());
-                    enhance[i] = decimal.Parse(dr["Enhance"].ToString());
-                    net[i] = decimal.Parse(dr["Net"].ToString());
-                    // Enhancement in money: for example, Total 100000 and Net 105000 give 5000.
-                    enhanceVal[i] = net[i] - total[i];
-
-                    decimal netVal = decimal.Parse(dr["Net"].ToString());
-                    decimal percVal = 0;
-                    // Guards against dividing by zero; with no estimate total the percentage stays
-                    // 0. For example, Net 110000 on an estimate of 100000 gives 110 - 100 = 10
-                    // (above), and 95000 gives -5 (below). The value is left unrounded here.
-                    if (estTotal != 0)
-                        percVal = ((netVal / estTotal) * 100) - 100;
-                    perc[i] = percVal;
-
-                    Rank = int.Parse(dr["Rank"].ToString());
-                    // Only the row ranked 1 supplies the lowest bidder. If no row is ranked 1, the
-                    // name stays empty and the amount stays 0; if several are, the last one read
-                    // wins.
-                    if (Rank == 1)
+                    while (dr.Read())
                     {
-                        strName = dr["Name"].ToString();
-                        QAmount = decimal.Parse(dr["Net"].ToString());
-                    }
+                        tenderers[i] = dr["Name"].ToString();
+                        total[i] = decimal.Parse(dr["Total"].ToString());
+                        enhance[i] = decimal.Parse(dr["Enhance"].ToString());
+                        net[i] = decimal.Parse(dr["Net"].ToString());
+                        // Enhancement in money: for example, Total 100000 and Net 105000 give 5000.
+                        enhanceVal[i] = net[i] - total[i];
 
-                    i++;
+                        decimal netVal = decimal.Parse(dr["Net"].ToString());
+                        decimal percVal = 0;
+                        // Guards against dividing by zero; with no estimate total the percentage stays
+                        // 0. For example, Net 110000 on an estimate of 100000 gives 110 - 100 = 10
+                        // (above), and 95000 gives -5 (below). The value is left unrounded here.
+                        if (estTotal != 0)
+                            percVal = ((netVal / estTotal) * 100) - 100;
+                        perc[i] = percVal;
+
+                        Rank = int.Parse(dr["Rank"].ToString());
+                        // Only the row ranked 1 supplies the lowest bidder. If no row is ranked 1, the
+                        // name stays empty and the amount stays 0; if several are, the last one read
+                        // wins.
+                        if (Rank == 1)
+                        {
+                            strName = dr["Name"].ToString();
+                            QAmount = decimal.Parse(dr["Net"].ToString());
+                        }
+
+                        i++;
+                    }
                 }
-                dr.Close();
+                finally
+                {
+                    dr.Close();
+                }
                 i = 0;
 
                 // Called after the loop because it needs estTotal and the rank-1 row.
@@ -229,19 +235,26 @@ namespace Esta12
                 cReport cr = new cReport();
                 myDataAccessEst ad1 = new myDataAccessEst();
                 SqlCeDataReader dr = ad1.getBranch(GlobalClass.cnEstCurrent);
-                // Only the first branch row is used for the office details.
-                dr.Read();
+                try
+                {
+                    // Only the first branch row is used for the office details.
+                    dr.Read();
 
-                // UserType is converted to a boolean that decides whether the report shows its
-                // header.
-                r.SetParameterValue("pShowHeader", Convert.ToBoolean(dr["UserType"]));
-                r.SetParameterValue("pState", dr["State"].ToString());
-                r.SetParameterValue("pBranch", dr["Branch"].ToString());
-                r.SetParameterValue("pDivLabel", dr["Label1"].ToString());
-                r.SetParameterValue("pSDivLabel", dr["Label2"].ToString());
-                r.SetParameterValue("pDiv", dr["Division"].ToString());
-                r.SetParameterValue("pSDiv", dr["SubDivision"].ToString());
-                r.SetParameterValue("pDoc", dr["Doc"].ToString());
+                    // UserType is converted to a boolean that decides whether the report shows its
+                    // header.
+                    r.SetParameterValue("pShowHeader", Convert.ToBoolean(dr["UserType"]));
+                    r.SetParameterValue("pState", dr["State"].ToString());
+                    r.SetParameterValue("pBranch", dr["Branch"].ToString());
+                    r.SetParameterValue("pDivLabel", dr["Label1"].ToString());
+                    r.SetParameterValue("pSDivLabel", dr["Label2"].ToString());
+                    r.SetParameterValue("pDiv", dr["Division"].ToString());
+                    r.SetParameterValue("pSDiv", dr["SubDivision"].ToString());
+                    r.SetParameterValue("pDoc", dr["Doc"].ToString());
+                }
+                finally
+                {
+                    dr.Close();
+                }
                 r.SetParameterValue("pEstTotal", estTotal);
                 // Array parameters are passed whole, all 42 slots including the blank ones.
                 r.SetParameterValue("pTenderer", tenderers);
@@ -325,13 +338,18 @@ namespace Esta12
         private System.Windows.Forms.Button button1;
 
         /// <summary>
-        /// Disposes the designer components, then the base form.
+        /// Disposes the designer components and the report document, then the base form.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                r.Close();
+                r.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -95,6 +95,12 @@ namespace CrystalDecisions.CrystalReports.Engine
         {
             get { return dataDefinition; }
         }
+
+        /// <summary>Forgets the layout path; nothing else is held open.</summary>
+        public void Close()
+        {
+            fileName = "";
+        }
     }
 
     /// <summary>
