@@ -464,6 +464,7 @@ namespace Esta12
                         {
                             pCIOnDet = " (Estimate Total " + dr["GTotal"].ToString() + ")";
                         }
+                        dr.Close();
                         string JustStatus = reportData.JustStatus();
                         // JustStatus and the cost-index values held by reportData are written only
                         // for the footer layout JustStatEst.rpt. JustStatWO.rpt gets only the
@@ -805,6 +806,7 @@ namespace Esta12
                 r.SetParameterValue("pDoc", dr["Doc"].ToString());
                 r.SetParameterValue("Govt", dr["Govt"].ToString());
                 r.SetParameterValue("Dept", dr["Dept"].ToString());
+                dr.Close();
             }
             catch (Exception ex)
             {
@@ -826,6 +828,7 @@ namespace Esta12
                 // Convert.ToDecimal throws on a DBNull column. The catch then reports it, and all
                 // three parameters stay unset.
                 decimal totAftCI = Convert.ToDecimal(dr["TotAftCI"]);
+                dr.Close();
                 r.SetParameterValue("pTotal", totAftCI);
                 // Math.Round with no mode rounds halves to the even neighbour, so 1234567.50
                 // becomes 1234568 but 1234566.50 becomes 1234566. pTotal keeps the unrounded
@@ -849,10 +852,11 @@ namespace Esta12
         /// </summary>
         void setParameters()
         {
+            SqlCeDataReader dr = null;
             try
             {
                 myDataAccessEst da = new myDataAccessEst();
-                SqlCeDataReader dr = da.getBranch(GlobalClass.cnEstCurrent);
+                dr = da.getBranch(GlobalClass.cnEstCurrent);
                 dr.Read();
                 // If this conversion throws, for example on DBNull, none of the following
                 // parameters are set and bShowHeader keeps its previous value.
@@ -869,6 +873,10 @@ namespace Esta12
             {
                 MessageBox.Show(ex.Message, "setParameters");
             }
+            finally
+            {
+                if (dr != null) dr.Close();
+            }
         }
 
         /// <summary>
@@ -882,6 +890,7 @@ namespace Esta12
                 SqlCeDataReader dr = da.getBranch(GlobalClass.cnEstCurrent);
                 dr.Read();
                 r.SetParameterValue("pDoc", dr["Doc"].ToString());
+                dr.Close();
             }
             catch (Exception ex)
             {
@@ -906,6 +915,7 @@ namespace Esta12
                 r.SetParameterValue("pSDivLabel", dr["Label2"].ToString());
                 r.SetParameterValue("pDiv", dr["Division"].ToString());
                 r.SetParameterValue("pSDiv", dr["SubDivision"].ToString());
+                dr.Close();
             }
             catch (Exception ex)
             {
@@ -984,6 +994,7 @@ namespace Esta12
                 SqlCeDataReader dr = da.getBranch(GlobalClass.cnEstCurrent);
                 dr.Read();
                 r.SetParameterValue("pDoc", dr["Doc"].ToString());
+                dr.Close();
             }
             catch (Exception ex)
             {
@@ -1005,6 +1016,7 @@ namespace Esta12
                 r.SetParameterValue("pDoc", dr["Doc"].ToString());
                 r.SetParameterValue("BillNo", GlobalClass.subID);
                 r.SetParameterValue("Final", GlobalClass.FinalBill);
+                dr.Close();
             }
             catch (Exception ex)
             {
