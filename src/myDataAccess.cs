@@ -27,8 +27,8 @@ namespace Esta12
     {
         /// <summary>
         /// Counts the rows in Analysis plus toDBId whose ItemId matches, and returns true on any
-        /// match. Errors are shown in a message box titled "AnalysisExists" and give false, so
-        /// callers cannot tell a failure from "no analysis".
+        /// match. Errors are shown in a message box titled "AnalysisExists" and then thrown again,
+        /// so callers can tell a failure from "no analysis".
         /// </summary>
         public bool AnalysisExists(string toDBId, string ItemId)
         {
@@ -53,6 +53,7 @@ namespace Esta12
             catch (System.Exception e)
             {
                 MessageBox.Show(e.Message, "AnalysisExists");
+                throw;
             }
 
             return retValue;
@@ -183,6 +184,7 @@ namespace Esta12
             catch (System.Exception e)
             {
                 MessageBox.Show(e.Message, "ItemExists");
+                throw;
             }
 
             return retValue;
