@@ -52,6 +52,13 @@ namespace Esta12.Tests
             Assert.Equal(new[] { 57058.64m, 2853m, 1141m, 100m, 3894m }, Bill(1, "UptoDateAmt", "SDAmt", "ITAmt", "EMDDeducted", "TotDed"));
             Assert.Equal(4, Count("Select Count(*) From BillsItems Where Special = 1"));
             Assert.Empty(Env.Messages);
+            // The agreed percentage changed later: an enhancement relabels the row, nil removes it.
+            new cTenderers().updateAgreementDisc(5);
+            f.bTotals_Click(null, EventArgs.Empty);
+            Assert.Equal("Enhancement @5%", Env.Scalar(GlobalClass.cnEstCurrent, "Select EFDescr From BillsItems Where GorI = 7"));
+            new cTenderers().updateAgreementDisc(0);
+            f.bTotals_Click(null, EventArgs.Empty);
+            Assert.Equal(0, Count("Select Count(*) From BillsItems Where GorI In (7, 8)"));
         }
 
         [Fact]
@@ -270,6 +277,30 @@ namespace Esta12.Tests
             Env.Answer = DialogResult.Yes;
             s.bDelete_Click(null, EventArgs.Empty);
             Assert.Equal(0, Count("Select Count(*) From SubsItems") + Count("Select Count(*) From EstItems2") + Count("Select Count(*) From Subs"));
+        }
+
+        [Fact]
+        public void SubstituteLeadBeyondTwentyIsPricedBandByBand()
+        {
+            Agreed("SubsLead");
+            // The schedule's 2.2 as a lead item: 100 up to 5, then 20, 15 and 10 a unit of lead.
+            Env.Scalar(GlobalClass.cnMaster, "Update ItemsC2012 Set LeadType = 1, R5 = 100, R10 = 20, R20 = 15, R21 = 10 Where ItemId = '2.2'");
+            GlobalClass.tableEstItems = "SubsItems";
+            GlobalClass.tableExtraSubs = "Subs";
+            var s = new frmSubs();
+            s.Show();
+            s.bNew_Click(null, EventArgs.Empty);
+            s.txtFind.Text = "2.2";
+            s.btnFind_Click(null, EventArgs.Empty);
+            Pick(s.dgEst, "2.1");
+            Pick(s.dgMaster, "2.2");
+            s.btnAdd_Click(null, EventArgs.Empty);
+            s.dgStmts_SelectionChanged(null, EventArgs.Empty);
+            SetCells(s.dgItems.Rows[0], "SQty", 1.0, "SLead", 25.0);
+            s.bSave_Click(null, EventArgs.Empty);
+            // 100 + 5 x 20 + 10 x 15 + 5 x 10.
+            Assert.Equal(400m, Convert.ToDecimal(Env.Scalar(GlobalClass.cnEstCurrent, "Select AgreedPrice From SubsItems")));
+            Assert.Empty(Env.Messages);
         }
 
         [Fact]
