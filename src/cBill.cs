@@ -993,7 +993,7 @@ namespace Esta12
                 dcInstBillAmt += dcAmtPBase;
                 // Math.Round with no mode rounds halves to even, so 2.5 becomes 2 and 3.5 becomes
                 // 4.
-                dcSD_A = Math.Round ((dcInstBillAmt * dcSD_P * (decimal)0.01),0);
+                dcSD_A = Math.Round ((dcInstBillAmt * dcSD_P * 0.01m),0);
                 // The EMD set off is the smaller of the security deduction and the EMD held, so it
                 // never exceeds either figure.
                 if (dcSD_A > dcEMD)
@@ -1004,19 +1004,19 @@ namespace Esta12
                 {
                     dcEMD_A = dcSD_A;
                 };
-                dcST_A = Math.Round ((dcInstBillAmt * dcST_P * (decimal)0.01),0);
-                dcIT_A = Math.Round ((dcInstBillAmt * dcIT_P * (decimal)0.01),0);
-                dcOtherDed1_A = Math.Round ((dcInstBillAmt * dcOtherDed1_P * (decimal)0.01),0);
-                dcOtherDed2_A = Math.Round ((dcInstBillAmt * dcOtherDed2_P * (decimal)0.01),0);
-                dcOtherDed3_A = Math.Round ((dcInstBillAmt * dcOtherDed3_P * (decimal)0.01),0);
-                dcOtherDed4_A = Math.Round ((dcInstBillAmt * dcOtherDed4_P * (decimal)0.01),0);
-                dcOtherDed5_A = Math.Round ((dcInstBillAmt * dcOtherDed5_P * (decimal)0.01),0);
+                dcST_A = Math.Round ((dcInstBillAmt * dcST_P * 0.01m),0);
+                dcIT_A = Math.Round ((dcInstBillAmt * dcIT_P * 0.01m),0);
+                dcOtherDed1_A = Math.Round ((dcInstBillAmt * dcOtherDed1_P * 0.01m),0);
+                dcOtherDed2_A = Math.Round ((dcInstBillAmt * dcOtherDed2_P * 0.01m),0);
+                dcOtherDed3_A = Math.Round ((dcInstBillAmt * dcOtherDed3_P * 0.01m),0);
+                dcOtherDed4_A = Math.Round ((dcInstBillAmt * dcOtherDed4_P * 0.01m),0);
+                dcOtherDed5_A = Math.Round ((dcInstBillAmt * dcOtherDed5_P * 0.01m),0);
                 // The surcharge is taken on the IT amount, and the cess on IT plus surcharge, each
                 // rounded after its own step. This chain is why the IT amount must be computed
                 // first.
-                dcSCIT_A = dcIT_A * dcSCIT_P * (decimal)0.01;
+                dcSCIT_A = dcIT_A * dcSCIT_P * 0.01m;
                     dcSCIT_A = Math.Round (dcSCIT_A,0);
-                dcEDCess_A = (dcIT_A + dcSCIT_A) * dcEDCess_P * (decimal)0.01;
+                dcEDCess_A = (dcIT_A + dcSCIT_A) * dcEDCess_P * 0.01m;
                     dcEDCess_A = Math.Round (dcEDCess_A,0);
                 // The EMD set off counts against the other deductions, which lowers TotDed.
                 decimal dcTDed = - dcEMD_A + dcSD_A + dcST_A + dcIT_A + dcSCIT_A + dcEDCess_A + dcOtherDed1_A + dcOtherDed2_A + dcOtherDed3_A + dcOtherDed4_A + dcOtherDed5_A;

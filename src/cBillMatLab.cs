@@ -132,7 +132,7 @@ namespace Esta12 {
                     // A missing or empty analysis quantity counts as zero, so that row adds
                     // nothing.
                     if (drV["Qty"].Equals(DBNull.Value) || drV["Qty"].Equals(string.Empty))
-                        AQty = (decimal)0;
+                        AQty = 0;
                     else
                         AQty = Convert.ToDecimal(drV["Qty"].ToString());
 

@@ -352,42 +352,42 @@ namespace Esta12
                                 matCharge = Convert.ToDecimal(formula);
                                 if (n == 12)
                                 {
-                                    Val = sum2 * matCharge * ((decimal)0.01);
+                                    Val = sum2 * matCharge * 0.01m;
                                 }
                                 else
                                     if (n == 13)
                                 {
-                                    Val = sum1 * matCharge * ((decimal)0.01);
+                                    Val = sum1 * matCharge * 0.01m;
                                 }
                                 else
                                         if (n == 14)
                                 {
-                                    Val = sum5 * matCharge * ((decimal)0.01);
+                                    Val = sum5 * matCharge * 0.01m;
                                 }
                                 else
                                             if (n == 15)
                                 {
-                                    Val = (sum2 + sum5) * matCharge * ((decimal)0.01);
+                                    Val = (sum2 + sum5) * matCharge * 0.01m;
                                 }
                                 else
                                                 if (n == 16)
                                 {
-                                    Val = (sum2 + sum1) * matCharge * ((decimal)0.01);
+                                    Val = (sum2 + sum1) * matCharge * 0.01m;
                                 }
                                 else
                                                     if (n == 17)
                                 {
-                                    Val = (sum2 + sum5 + sum1) * matCharge * ((decimal)0.01);
+                                    Val = (sum2 + sum5 + sum1) * matCharge * 0.01m;
                                 }
                                 else
                                                         if (n == 50)
                                 {
-                                    Val = sum11 * matCharge * ((decimal)0.01);
+                                    Val = sum11 * matCharge * 0.01m;
                                 }
                                 else
                                                             if (n == 56)
                                 {
-                                    Val = QQQquarry * matCharge * ((decimal)0.01);
+                                    Val = QQQquarry * matCharge * 0.01m;
                                 }
                                 // Every percentage result joins totalA, so a later percentage row
                                 // on totalA (rows 39 and 130) includes these charges too.
@@ -404,7 +404,7 @@ namespace Esta12
                                     // 200 with Qty 10 gives 220. The result becomes the cartage
                                     // figure that the posting step writes instead of the rate, and
                                     // the base that rows 303 and 304 use.
-                                    Val = Val + Val * Qty * ((decimal)0.01);
+                                    Val = Val + Val * Qty * 0.01m;
                                     Val = rnd.RoundedTo1Paisa(Val);
                                     dr["Total"] = Val;
                                     cartageTotal = cartageTotal + Val;
@@ -503,7 +503,7 @@ namespace Esta12
                                                         // is 160. A zero result clears both the description
                                                         // and the Total. The value later enters rows 70, 80
                                                         // and 100.
-                                                        cartageLumpsum = rnd.RoundedTo1Paisa(totalA * G32 * ((decimal)0.01));
+                                                        cartageLumpsum = rnd.RoundedTo1Paisa(totalA * G32 * 0.01m);
                                                         if (cartageLumpsum != 0)
                                                         {
                                                             rname = "Cartage @ " + G32.ToString() + " % ";
@@ -650,7 +650,7 @@ namespace Esta12
                                                                                             // such a row it therefore charges on zero. The
                                                                                             // amount builds up in dcmExecutionDeviation, which a
                                                                                             // later row 100 includes.
-                                                                                            dcmadjVal = rnd.RoundedTo1Paisa(totalOutturn * Convert.ToDecimal(formula) * ((decimal)0.01));
+                                                                                            dcmadjVal = rnd.RoundedTo1Paisa(totalOutturn * Convert.ToDecimal(formula) * 0.01m);
                                                                                             Val = dcmadjVal;
                                                                                             dcmExecutionDeviation = dcmExecutionDeviation + dcmadjVal;
                                                                                             dr["Total"] = Val;
@@ -763,7 +763,7 @@ namespace Esta12
                                                                                                                 // 103, so row 103 must come first. For example, 680
                                                                                                                 // at 10 % gives 68.00. Math.Round uses banker's
                                                                                                                 // rounding at two places here, not the paisa helper.
-                                                                                                                dcmCIAmt = dcmTotalOfNonMRitems * C_I * ((decimal)0.01);
+                                                                                                                dcmCIAmt = dcmTotalOfNonMRitems * C_I * 0.01m;
                                                                                                                 dcmCIAmt = Math.Round(dcmCIAmt, 2);
 
                                                                                                                 if (dcmCIAmt != 0)
@@ -867,7 +867,7 @@ namespace Esta12
                                                                                                                         // Charges G24 percent on netAmt as it stands at this
                                                                                                                         // point. After rows 110 to 115 that is totalOutturn.
                                                                                                                         // For example, 1580 at 1 % gives 15.80.
-                                                                                                                        tpCharges = netAmt * G24 * ((decimal)0.01);
+                                                                                                                        tpCharges = netAmt * G24 * 0.01m;
                                                                                                                         tpCharges = rnd.RoundedTo1Paisa(tpCharges);
                                                                                                                         dr["Total"] = tpCharges;
                                                                                                                         dr["matDesc"] = " C    T & P CHARGES @ " + G24.ToString() + "% OF (A + B)";
@@ -877,7 +877,7 @@ namespace Esta12
                                                                                                                         // Like row 39 but at G30 percent. It overwrites
                                                                                                                         // cartageLumpsum, so rows 100 and 180 placed after
                                                                                                                         // it include this value instead of the row 39 one.
-                                                                                                                        cartageLumpsum = rnd.RoundedTo1Paisa(totalA * G30 * ((decimal)0.01));
+                                                                                                                        cartageLumpsum = rnd.RoundedTo1Paisa(totalA * G30 * 0.01m);
                                                                                                                         if (cartageLumpsum != 0)
                                                                                                                         {
                                                                                                                             rname = "Add for additional Cartage @ " + G30.ToString() + " % on A 1";
@@ -938,7 +938,7 @@ namespace Esta12
                                                                                                                         // G8 amounts. The row is written only when the
                                                                                                                         // result is positive; otherwise its stored values
                                                                                                                         // are kept.
-                                                                                                                        handlingCharges = rnd.RoundedTo1Paisa((totalX + dcmSubTotal) * G33 * ((decimal)0.01));
+                                                                                                                        handlingCharges = rnd.RoundedTo1Paisa((totalX + dcmSubTotal) * G33 * 0.01m);
                                                                                                                         if (handlingCharges > 0)
                                                                                                                         {
                                                                                                                             Val = handlingCharges;
@@ -951,7 +951,7 @@ namespace Esta12
                                                                                                                         // Charges G34 percent on woTax into overheadProfit.
                                                                                                                         // This amount is added separately into every later
                                                                                                                         // net total (rows 260 and 291 to 330).
-                                                                                                                        overheadProfit = woTax * G34 * ((decimal)0.01);
+                                                                                                                        overheadProfit = woTax * G34 * 0.01m;
                                                                                                                         overheadProfit = rnd.RoundedTo1Paisa(overheadProfit);
                                                                                                                         dr["matDesc"] = "D    OVERHEADS & PROFIT  @" + G34.ToString() + "% OF (A+B+C)";
                                                                                                                         dr["Total"] = overheadProfit;
@@ -965,7 +965,7 @@ namespace Esta12
                                                                                                                         // 250 differ only in wording, and a zero profit
                                                                                                                         // blanks the description.
                                                                                                                         xVal = woTaxOnNBWorks;
-                                                                                                                        profitAmt = rnd.RoundedTo1Paisa(xVal * G34 * ((decimal)0.01));
+                                                                                                                        profitAmt = rnd.RoundedTo1Paisa(xVal * G34 * 0.01m);
                                                                                                                         Val = profitAmt;
                                                                                                                         string exceptA = "";
                                                                                                                         decimal dcmNetOfA = woTax - dcmTotalOfAnalysedItem;
@@ -1029,7 +1029,7 @@ namespace Esta12
                                                                                                                             // 56. Row 280 does the same with G28 into t2. Each
                                                                                                                             // is zero and blank when its percentage is zero.
                                                                                                                             decimal dcmBase = woTax + profitAmt + handlingCharges + dcmER;
-                                                                                                                            t1 = rnd.RoundedTo1Paisa((woTax + profitAmt + handlingCharges - dcmTotalOfAnalysedItem + dcmER) * G27 * ((decimal)0.01));
+                                                                                                                            t1 = rnd.RoundedTo1Paisa((woTax + profitAmt + handlingCharges - dcmTotalOfAnalysedItem + dcmER) * G27 * 0.01m);
                                                                                                                             Val = t1;
                                                                                                                             string exceptA = "";
                                                                                                                             decimal dcmNetOfA = dcmBase - dcmTotalOfAnalysedItem;
@@ -1052,7 +1052,7 @@ namespace Esta12
                                                                                                                         if (G28 != 0)
                                                                                                                         {
                                                                                                                             decimal dcmBase = woTax + profitAmt + handlingCharges + dcmER;
-                                                                                                                            t2 = rnd.RoundedTo1Paisa((woTax + profitAmt + handlingCharges - dcmTotalOfAnalysedItem + dcmER) * G28 * ((decimal)0.01));
+                                                                                                                            t2 = rnd.RoundedTo1Paisa((woTax + profitAmt + handlingCharges - dcmTotalOfAnalysedItem + dcmER) * G28 * 0.01m);
                                                                                                                             Val = t2;
                                                                                                                             string exceptA = "";
                                                                                                                             decimal dcmNetOfA = dcmBase - dcmTotalOfAnalysedItem;
@@ -1077,7 +1077,7 @@ namespace Esta12
                                                                                                                         // example, 1400 at 12 % gives 168. The results stay
                                                                                                                         // in vatOfNB and lvyOfNB for row 300 to add.
                                                                                                                         netAmt = wtTax + woTax + profitAmt + handlingCharges + dcmER + t1 + t2 + totalA5 + overheadProfit;
-                                                                                                                        vatOfNB = netAmt * ((decimal)0.01) * NITText3;
+                                                                                                                        vatOfNB = netAmt * 0.01m * NITText3;
                                                                                                                         vatOfNB = rnd.RoundedTo1Paisa(vatOfNB);
                                                                                                                         dr["Total"] = vatOfNB;
                                                                                                                         if (vatOfNB == 0)
@@ -1092,7 +1092,7 @@ namespace Esta12
                                                                                                                     else if (n == 292)
                                                                                                                     {
                                                                                                                         netAmt = wtTax + woTax + profitAmt + handlingCharges + dcmER + t1 + t2 + totalA5 + overheadProfit;
-                                                                                                                        lvyOfNB = netAmt * ((decimal)0.01) * NITText4;
+                                                                                                                        lvyOfNB = netAmt * 0.01m * NITText4;
                                                                                                                         lvyOfNB = rnd.RoundedTo1Paisa(lvyOfNB);
                                                                                                                         dr["Total"] = lvyOfNB;
                                                                                                                         if (lvyOfNB == 0)
@@ -1138,7 +1138,7 @@ namespace Esta12
                                                                                                                         // offset 59 rows. For example, 220 with Qty 5 gives
                                                                                                                         // 11. Row 304 then shows cartage plus these extras,
                                                                                                                         // and row 305 repeats netAmt.
-                                                                                                                        Val = cartageTotal * Qty * ((decimal)0.01);
+                                                                                                                        Val = cartageTotal * Qty * 0.01m;
                                                                                                                         Val = rnd.RoundedTo1Paisa(Val);
                                                                                                                         dr["Total"] = Val;
                                                                                                                         cartagePerT = cartagePerT + Val;
