@@ -17,7 +17,7 @@ namespace Esta12
         public static string cnsMaster = "";
         public static string cnsEstimate = "";
         public static string cnsEstCurrent = "";
-        public static string dhearu = "";
+        public static string dbPassword = "";
 
         // Schedule, paths and the open estimate.
         public static string DBID = "";

@@ -53,8 +53,8 @@ namespace Esta12
         {
             appDir = dir;
             GlobalClass.DBPath = appDir + "\\DB";
-            GlobalClass.cnsMaster = "Data Source=" + GlobalClass.DBPath + "\\master;Persist Security Info=False; Password =" + GlobalClass.dhearu;
-            GlobalClass.cnsEstimate = "Data Source=" + GlobalClass.DBPath + "\\Estimate;Persist Security Info=False; Password =" + GlobalClass.dhearu;
+            GlobalClass.cnsMaster = "Data Source=" + GlobalClass.DBPath + "\\master;Persist Security Info=False; Password =" + GlobalClass.dbPassword;
+            GlobalClass.cnsEstimate = "Data Source=" + GlobalClass.DBPath + "\\Estimate;Persist Security Info=False; Password =" + GlobalClass.dbPassword;
             cdOpenConn cdconn = new cdOpenConn();
             cdconn.openDBConnection();
             cdconn.openEstConnection();

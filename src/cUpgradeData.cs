@@ -51,8 +51,8 @@ namespace Esta12
                 // Runs before the source is opened, so its effect on the master comes ahead of
                 // every import below.
                 objKol.doAnalysisCalcutta();
-                // The password is the value held in GlobalClass.dhearu.
-                src = "Data Source=" + strSrcFileName + ";Persist Security Info=False; Password = " + GlobalClass.dhearu;
+                // The password is the value held in GlobalClass.dbPassword.
+                src = "Data Source=" + strSrcFileName + ";Persist Security Info=False; Password = " + GlobalClass.dbPassword;
                 connSrc = new SqlCeConnection(src);
                 connSrc.Open();
                 // Called before the DBID loop, so the source's DBID is registered before its
@@ -97,7 +97,7 @@ namespace Esta12
 
                 // The master file is at DBPath\master. Shrink reclaims the space left by all the
                 // deletions above.
-                SqlCeEngine en = new SqlCeEngine("Data Source=" + GlobalClass.DBPath + "\\master; Password = " + GlobalClass.dhearu);
+                SqlCeEngine en = new SqlCeEngine("Data Source=" + GlobalClass.DBPath + "\\master; Password = " + GlobalClass.dbPassword);
                 en.Shrink();
                 en.Dispose();
 

@@ -28,7 +28,7 @@ namespace Esta12
                 MyDA.Fill(MyDS, "History");
                 // The source file is opened in GlobalClass.EstPath under the given file name with
                 // the shared password.
-                string dsn = "Data Source=" + GlobalClass.EstPath + "\\" + srcDBName + ";Persist Security Info=False; Password =" + GlobalClass.dhearu;
+                string dsn = "Data Source=" + GlobalClass.EstPath + "\\" + srcDBName + ";Persist Security Info=False; Password =" + GlobalClass.dbPassword;
                 DataSet MyDS1 = new DataSet();
                 using (SqlCeConnection cn1 = new SqlCeConnection(dsn))
                 using (SqlCeDataAdapter MyDA1 = new SqlCeDataAdapter(strSql, cn1))

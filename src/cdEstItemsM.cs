@@ -144,7 +144,7 @@ namespace Esta12
         /// </summary>
         public DataTable getAnotherEstMeas(string EstName)
         {
-            string qDBConnectionString4Esti = @"Data Source=" + GlobalClass.EstPath + "\\" + EstName + ";Persist Security Info=False; Password =" + GlobalClass.dhearu;
+            string qDBConnectionString4Esti = @"Data Source=" + GlobalClass.EstPath + "\\" + EstName + ";Persist Security Info=False; Password =" + GlobalClass.dbPassword;
             DataTable f = new DataTable();
             try
             {
@@ -308,7 +308,7 @@ namespace Esta12
         public DataTable getAnotherEstItems4Meas(string EstName)
         {
             // Opens another estimate file but filters on the current sub-estimate ID.
-            string qDBConnectionString4Esti = @"Data Source=" + GlobalClass.EstPath + "\\" + EstName + ";Persist Security Info=False; Password =" + GlobalClass.dhearu;
+            string qDBConnectionString4Esti = @"Data Source=" + GlobalClass.EstPath + "\\" + EstName + ";Persist Security Info=False; Password =" + GlobalClass.dbPassword;
 
             DataTable f = new DataTable();
             try

@@ -803,7 +803,7 @@ namespace Esta12
         {
             bool blnOK = false;
             string EstConn = "Data Source=" + GlobalClass.EstPath + "\\" + estName + ";" +
-                  "Persist Security Info=False; Password =" + GlobalClass.dhearu;
+                  "Persist Security Info=False; Password =" + GlobalClass.dbPassword;
             cdFormat cf = new cdFormat();
             string sDBid = cf.getDBIDInEst(EstConn);
             // An estimate with no stored DBID is accepted too. Any other mismatch shows the stored
@@ -850,7 +850,7 @@ namespace Esta12
             }
 
             string _dbConnection = "Data Source=" + GlobalClass.EstPath + "\\" + estName + ";" +
-                "Persist Security Info=False; Password =" + GlobalClass.dhearu;
+                "Persist Security Info=False; Password =" + GlobalClass.dbPassword;
 
 
 

@@ -212,7 +212,7 @@ namespace Esta12
                 cdOpenConn cdconn = new cdOpenConn();
                 cdconn.closCurrentEstConnection();
                 File.Copy(GlobalClass.DBPath + "\\Estimate", path);
-                GlobalClass.cnsEstCurrent = "Data Source=" + path + ";Persist Security Info=False; Password =" + GlobalClass.dhearu;
+                GlobalClass.cnsEstCurrent = "Data Source=" + path + ";Persist Security Info=False; Password =" + GlobalClass.dbPassword;
                 GlobalClass.estName = name;
                 cdconn.openCurrentEstConnection();
                 GlobalClass.tableEstItems = "EstItems";
