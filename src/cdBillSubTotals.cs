@@ -169,8 +169,9 @@ namespace Esta12
 
                 if (toAddA == 0)
                 {
-                    deleteSHeadTotal("999999", 7);
-                    deleteSHeadTotal("999999", 8);
+                    cEstSubTotals st = new cEstSubTotals();
+                    st.subTotalDel("999999", "BillsItems", GlobalClass.subID, 7);
+                    st.subTotalDel("999999", "BillsItems", GlobalClass.subID, 8);
                 }
 
                 // The GorI 9 row stores the rounded net amount in NetAmount, while its other
@@ -304,21 +305,6 @@ namespace Esta12
                 cmd.Dispose();
             }
             catch (Exception exp) { MessageBox.Show(exp.Message, "updateSHeadDescr"); }
-        }
-
-        private void deleteSHeadTotal(string sortID, int intGorI)
-        {
-            try
-            {
-                string strCmd = "Delete From BillsItems Where SubID = @SubID And SortID = @SortID And GorI = @GorI";
-                SqlCeCommand cmd = new SqlCeCommand(strCmd, GlobalClass.cnEstCurrent);
-                cmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
-                cmd.Parameters.AddWithValue("SortID", sortID);
-                cmd.Parameters.AddWithValue("GorI", intGorI);
-                cmd.ExecuteNonQuery();
-                cmd.Dispose();
-            }
-            catch (Exception exp) { MessageBox.Show(exp.Message, "deleteSHeadTotal"); }
         }
 
         /// <summary>
