@@ -239,20 +239,9 @@ namespace Esta12.Tests
         public void SubstitutedItemStatementWithQuantitiesRatesAndReport()
         {
             Agreed("Subs");
-            // As frmControlPanel.bSubsBlue_Click routes the tables.
-            GlobalClass.tableEstItems = "SubsItems";
-            GlobalClass.tableExtraSubs = "Subs";
-            var s = new frmSubs();
-            s.Show();
-            s.txtAuthority.Text = "SE letter 7";
-            s.bNew_Click(null, EventArgs.Empty);
             // The schedule's 2.2 put in place of the estimate's 2.1: the pair goes to EstItems2 and
             // SubsItems, linked by EstItemID.
-            s.txtFind.Text = "2.2";
-            s.btnFind_Click(null, EventArgs.Empty);
-            Pick(s.dgEst, "2.1");
-            Pick(s.dgMaster, "2.2");
-            s.btnAdd_Click(null, EventArgs.Empty);
+            frmSubs s = Substitute("2.1", "2.2", "SE letter 7");
             Assert.Equal(Env.Scalar(GlobalClass.cnEstCurrent, "Select EstItemID From EstItems2 Where ItemId = '2.1'").ToString(),
                 Env.Scalar(GlobalClass.cnEstCurrent, "Select EstItemID From SubsItems Where ItemId = '2.2'").ToString());
             s.dgStmts_SelectionChanged(null, EventArgs.Empty);
@@ -285,16 +274,7 @@ namespace Esta12.Tests
             Agreed("SubsLead");
             // The schedule's 2.2 as a lead item: 100 up to 5, then 20, 15 and 10 a unit of lead.
             Env.Scalar(GlobalClass.cnMaster, "Update ItemsC2012 Set LeadType = 1, R5 = 100, R10 = 20, R20 = 15, R21 = 10 Where ItemId = '2.2'");
-            GlobalClass.tableEstItems = "SubsItems";
-            GlobalClass.tableExtraSubs = "Subs";
-            var s = new frmSubs();
-            s.Show();
-            s.bNew_Click(null, EventArgs.Empty);
-            s.txtFind.Text = "2.2";
-            s.btnFind_Click(null, EventArgs.Empty);
-            Pick(s.dgEst, "2.1");
-            Pick(s.dgMaster, "2.2");
-            s.btnAdd_Click(null, EventArgs.Empty);
+            frmSubs s = Substitute("2.1", "2.2", "");
             s.dgStmts_SelectionChanged(null, EventArgs.Empty);
             SetCells(s.dgItems.Rows[0], "SQty", 1.0, "SLead", 25.0);
             s.bSave_Click(null, EventArgs.Empty);
@@ -307,16 +287,7 @@ namespace Esta12.Tests
         public void SubstituteMeasurementsReachTheStatementWhenTheSheetCloses()
         {
             Agreed("SubsMeas");
-            GlobalClass.tableEstItems = "SubsItems";
-            GlobalClass.tableExtraSubs = "Subs";
-            var s = new frmSubs();
-            s.Show();
-            s.bNew_Click(null, EventArgs.Empty);
-            s.txtFind.Text = "4.1.2";
-            s.btnFind_Click(null, EventArgs.Empty);
-            Pick(s.dgEst, "4.1.1");
-            Pick(s.dgMaster, "4.1.2");
-            s.btnAdd_Click(null, EventArgs.Empty);
+            frmSubs s = Substitute("4.1.1", "4.1.2", "");
             s.bMeas_Click(null, EventArgs.Empty);
             Measure(Application.OpenForms.OfType<frmEstMeas>().Single(), "Floor", "1", "5", "1.5");
             Assert.Equal(7.5m, Convert.ToDecimal(s.dgItems.Rows[0].Cells["SQty"].Value));
@@ -417,6 +388,26 @@ namespace Esta12.Tests
         static void Pick(DataGridView dg, string itemId)
         {
             dg.CurrentCell = dg.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ItemId"].Value.ToString() == itemId).Cells["ItemId"];
+        }
+
+        /// <summary>
+        /// frmSubs with the tables routed as frmControlPanel.bSubsBlue_Click routes them, and a new
+        /// statement on that authority in which the schedule's item stands for the estimate's.
+        /// </summary>
+        static frmSubs Substitute(string estItem, string masterItem, string authority)
+        {
+            GlobalClass.tableEstItems = "SubsItems";
+            GlobalClass.tableExtraSubs = "Subs";
+            var s = new frmSubs();
+            s.Show();
+            s.txtAuthority.Text = authority;
+            s.bNew_Click(null, EventArgs.Empty);
+            s.txtFind.Text = masterItem;
+            s.btnFind_Click(null, EventArgs.Empty);
+            Pick(s.dgEst, estItem);
+            Pick(s.dgMaster, masterItem);
+            s.btnAdd_Click(null, EventArgs.Empty);
+            return s;
         }
 
         static void SetCells(DataGridViewRow r, params object[] nameValue)
