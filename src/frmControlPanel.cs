@@ -385,8 +385,8 @@ namespace Esta12
                 GlobalClass.tableAnalItems = "EstAnalItems";
                 GlobalClass.tableMatItems = "EstMatItems";
 
-                // Users of type "U" cannot delete estimates. enableBlues(true) sets
-                // bDelete.Enabled again, so this holds only until the next enableBlues call.
+                // Users of type "U" cannot delete estimates; enableBlues keeps Delete off for
+                // them too.
                 if (GlobalClass.userType == "U")
                 {
                     bDelete.Enabled = false;
@@ -482,7 +482,7 @@ namespace Esta12
                     // copied file as the current estimate. That happens before updateEstName
                     // writes the name into it.
                     listView1.Items.Add(txtName.Text, 0);
-                    ListViewItem itemNew = listView1.FindItemWithText(txtName.Text);
+                    ListViewItem itemNew = listView1.FindItemWithText(txtName.Text, false, 0, false);
                     itemNew.Selected = true;
                     enableBlues(true);
 
@@ -827,152 +827,159 @@ namespace Esta12
         /// </summary>
         private void openSelectedEst(string estName)
         {
-            listView1.Visible = false;
-            Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            // The two DBID values tested here change only the caption prefix; the estimate name is
-            // appended at the end of a successful open.
-            if (GlobalClass.DBID == "P2007" || GlobalClass.DBID == "P2012")
+            try
             {
-                lblStmtNo.Text = "Current Preliminary Estimate ID = ";
-            }
-            else
-            {
-                lblStmtNo.Text = "Current Estimate ID = ";
-            }
-
-            cdOpenConn cdconn = new cdOpenConn();
-
-            // Only one estimate connection is kept: the previous one is closed before the new
-            // string is built.
-            if (GlobalClass.cnEstCurrent.State == System.Data.ConnectionState.Open)
-            {
-                cdconn.closCurrentEstConnection();
-            }
-
-            string _dbConnection = "Data Source=" + GlobalClass.EstPath + "\\" + estName + ";" +
-                "Persist Security Info=False; Password =" + GlobalClass.dbPassword;
-
-
-
-            // Both globals are set before openCurrentEstConnection, which takes no arguments. They
-            // are updated even if the file turns out to be missing.
-            GlobalClass.cnsEstCurrent = _dbConnection;
-            GlobalClass.estName = estName;
-            // A missing file skips opening and every upgrade, so the caption is not completed and
-            // the previous connection stays closed.
-            if (System.IO.File.Exists(GlobalClass.EstPath + "\\" + estName))
-            {
-                cdconn.openCurrentEstConnection();
-
-                //check for column
-                cdFormat cdf = new cdFormat();
-                // An empty stamp marks a file that has never been upgraded. It gets all the column
-                // checks and conversions below, then receives the first stamp.
-                string estimateDatedNo = cdf.getEstimteNo();
-
-                if (estimateDatedNo.Equals(String.Empty))
+                listView1.Visible = false;
+                Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+                // The two DBID values tested here change only the caption prefix; the estimate name is
+                // appended at the end of a successful open.
+                if (GlobalClass.DBID == "P2007" || GlobalClass.DBID == "P2012")
                 {
-                    cCopyMktRate ccmr = new cCopyMktRate();
-                    ccmr.leadUnitColCheck();
-                    ccmr.chkMatDescTypeInAnal();
+                    lblStmtNo.Text = "Current Preliminary Estimate ID = ";
+                }
+                else
+                {
+                    lblStmtNo.Text = "Current Estimate ID = ";
+                }
 
-                    cdf.itemNoColCheck();
-                    cdf.materialColCheck();
-                    cdf.goriColMod();
-                    cdf.matIDColModAnal();
-                    cdf.gori4to5Est();
-                    cdf.quaryColCheck(GlobalClass.cnEstCurrent);
-                    cdf.contOnCheck(GlobalClass.cnEstCurrent);
-                    cdf.justColCheck();
-                    cdf.weightColCheck();
-                    cdf.slnoABCCheck(GlobalClass.cnEstCurrent);
-                    cdf.slnoABCCheckBill(GlobalClass.cnEstCurrent);
-                    cdf.stamp4Check(GlobalClass.cnEstCurrent);
-                    cdf.commDateCheck(GlobalClass.cnEstCurrent);
+                cdOpenConn cdconn = new cdOpenConn();
 
-                    // Sort IDs are converted only when DBID differs from the value tested here and
-                    // dotInSortIDEst reports dots in them.
-                    if (!GlobalClass.DBID.Equals("C2013") && cdf.dotInSortIDEst())
+                // Only one estimate connection is kept: the previous one is closed before the new
+                // string is built.
+                if (GlobalClass.cnEstCurrent.State == System.Data.ConnectionState.Open)
+                {
+                    cdconn.closCurrentEstConnection();
+                }
+
+                string _dbConnection = "Data Source=" + GlobalClass.EstPath + "\\" + estName + ";" +
+                    "Persist Security Info=False; Password =" + GlobalClass.dbPassword;
+
+
+
+                // Both globals are set before openCurrentEstConnection, which takes no arguments. They
+                // are updated even if the file turns out to be missing.
+                GlobalClass.cnsEstCurrent = _dbConnection;
+                GlobalClass.estName = estName;
+                // A missing file skips opening and every upgrade, so the caption is not completed and
+                // the previous connection stays closed.
+                if (System.IO.File.Exists(GlobalClass.EstPath + "\\" + estName))
+                {
+                    cdconn.openCurrentEstConnection();
+
+                    //check for column
+                    cdFormat cdf = new cdFormat();
+                    // An empty stamp marks a file that has never been upgraded. It gets all the column
+                    // checks and conversions below, then receives the first stamp.
+                    string estimateDatedNo = cdf.getEstimteNo();
+
+                    if (estimateDatedNo.Equals(String.Empty))
                     {
-                        cdf.dotSortIDEst();
+                        cCopyMktRate ccmr = new cCopyMktRate();
+                        ccmr.leadUnitColCheck();
+                        ccmr.chkMatDescTypeInAnal();
+
+                        cdf.itemNoColCheck();
+                        cdf.materialColCheck();
+                        cdf.goriColMod();
+                        cdf.matIDColModAnal();
+                        cdf.gori4to5Est();
+                        cdf.quaryColCheck(GlobalClass.cnEstCurrent);
+                        cdf.contOnCheck(GlobalClass.cnEstCurrent);
+                        cdf.justColCheck();
+                        cdf.weightColCheck();
+                        cdf.slnoABCCheck(GlobalClass.cnEstCurrent);
+                        cdf.slnoABCCheckBill(GlobalClass.cnEstCurrent);
+                        cdf.stamp4Check(GlobalClass.cnEstCurrent);
+                        cdf.commDateCheck(GlobalClass.cnEstCurrent);
+
+                        // Sort IDs are converted only when DBID differs from the value tested here and
+                        // dotInSortIDEst reports dots in them.
+                        if (!GlobalClass.DBID.Equals("C2013") && cdf.dotInSortIDEst())
+                        {
+                            cdf.dotSortIDEst();
+                        }
+
+                        cdf.saveEstimteNo("15102013");
+                        estimateDatedNo = cdf.getEstimteNo();
                     }
 
-                    cdf.saveEstimteNo("15102013");
-                    estimateDatedNo = cdf.getEstimteNo();
-                }
+                    // Each block runs only for the stamp it tests, then saves and rereads the next
+                    // one. A file therefore walks forward through every later block in one open; for
+                    // example, a file at the fourth stamp runs the material, BOM, rate-type and
+                    // bill-item steps in that order.
+                    if (estimateDatedNo.Equals("15102013"))
+                    {
+                        cdf.billDiscCheck(GlobalClass.cnEstCurrent);                    
 
-                // Each block runs only for the stamp it tests, then saves and rereads the next
-                // one. A file therefore walks forward through every later block in one open; for
-                // example, a file at the fourth stamp runs the material, BOM, rate-type and
-                // bill-item steps in that order.
-                if (estimateDatedNo.Equals("15102013"))
-                {
-                    cdf.billDiscCheck(GlobalClass.cnEstCurrent);                    
+                        cdf.saveEstimteNo("07112013");
+                        estimateDatedNo = cdf.getEstimteNo();
+                    }
 
-                    cdf.saveEstimteNo("07112013");
-                    estimateDatedNo = cdf.getEstimteNo();
-                }
+                    if (estimateDatedNo.Equals("07112013"))
+                    {
+                        cdf.matBPVATEst();
 
-                if (estimateDatedNo.Equals("07112013"))
-                {
-                    cdf.matBPVATEst();
+                        cdf.saveEstimteNo("25112013");
+                        estimateDatedNo = cdf.getEstimteNo();
+                    }
 
-                    cdf.saveEstimteNo("25112013");
-                    estimateDatedNo = cdf.getEstimteNo();
-                }
+                    if (estimateDatedNo.Equals("25112013"))
+                    {
+                        // The report-sign setup is applied to GlobalClass.cnEstimate as well as the
+                        // current estimate.
+                        cRepSigns c = new cRepSigns();
+                        c.doCreate4Reps(GlobalClass.cnEstimate);
+                        c.doCreate4Reps(GlobalClass.cnEstCurrent);
 
-                if (estimateDatedNo.Equals("25112013"))
-                {
-                    // The report-sign setup is applied to GlobalClass.cnEstimate as well as the
-                    // current estimate.
-                    cRepSigns c = new cRepSigns();
-                    c.doCreate4Reps(GlobalClass.cnEstimate);
-                    c.doCreate4Reps(GlobalClass.cnEstCurrent);
+                        cdf.saveEstimteNo("03122013");
+                        estimateDatedNo = cdf.getEstimteNo();
+                    }
 
-                    cdf.saveEstimteNo("03122013");
-                    estimateDatedNo = cdf.getEstimteNo();
-                }
+                    if (estimateDatedNo.Equals("03122013"))
+                    {
+                        cdf.matCatEst();
+                        cdf.materialColCheck1();
 
-                if (estimateDatedNo.Equals("03122013"))
-                {
-                    cdf.matCatEst();
-                    cdf.materialColCheck1();
+                        cdf.saveEstimteNo("06012014");
+                        estimateDatedNo = cdf.getEstimteNo();
+                    }
+                    if (estimateDatedNo.Equals("06012014"))
+                    {
+                        cdf.BOMColCheck(GlobalClass.cnEstCurrent);
+                        cdf.OHMorthColCheck(GlobalClass.cnEstCurrent);
 
-                    cdf.saveEstimteNo("06012014");
-                    estimateDatedNo = cdf.getEstimteNo();
-                }
-                if (estimateDatedNo.Equals("06012014"))
-                {
-                    cdf.BOMColCheck(GlobalClass.cnEstCurrent);
-                    cdf.OHMorthColCheck(GlobalClass.cnEstCurrent);
+                        cdf.saveEstimteNo("14012014");
+                        estimateDatedNo = cdf.getEstimteNo();
+                    }
+                    if (estimateDatedNo.Equals("14012014"))
+                    {
+                        cdf.rTypecColAddAnal();
 
-                    cdf.saveEstimteNo("14012014");
-                    estimateDatedNo = cdf.getEstimteNo();
-                }
-                if (estimateDatedNo.Equals("14012014"))
-                {
-                    cdf.rTypecColAddAnal();
-
-                    cdf.saveEstimteNo("07062014");
-                    estimateDatedNo = cdf.getEstimteNo();
-                }
-                if (estimateDatedNo.Equals("07062014"))
-                {
-                    cdf.updateItemInBill();
-                    cdf.saveEstimteNo("26072014");
-                    estimateDatedNo = cdf.getEstimteNo();
-                }
-                // Recording the name here is what lets frmControlPanel_Load reselect this estimate
-                // through readLastEst on the next start.
-                cdf.updateLastEst(estName);
-                cTenderers tdStart = new cTenderers();
-                tdStart.getEstParams();
+                        cdf.saveEstimteNo("07062014");
+                        estimateDatedNo = cdf.getEstimteNo();
+                    }
+                    if (estimateDatedNo.Equals("07062014"))
+                    {
+                        cdf.updateItemInBill();
+                        cdf.saveEstimteNo("26072014");
+                        estimateDatedNo = cdf.getEstimteNo();
+                    }
+                    // Recording the name here is what lets frmControlPanel_Load reselect this estimate
+                    // through readLastEst on the next start.
+                    cdf.updateLastEst(estName);
+                    cTenderers tdStart = new cTenderers();
+                    tdStart.getEstParams();
                 
-                lblStmtNo.Text += estName;
+                    lblStmtNo.Text += estName;
 
 
+                }
             }
-            // Runs whether or not the file existed, so the list is never left hidden.
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message, "openSelectedEst");
+            }
+            // Runs whether or not the file existed or opened, so the list is never left hidden.
             listView1.Visible = true;
             Cursor.Current = System.Windows.Forms.Cursors.Default;
         }
@@ -990,7 +997,7 @@ namespace Esta12
 
 
 
-            bDelete.Enabled = enab;
+            bDelete.Enabled = enab && GlobalClass.userType != "U";
             pE.Enabled = enab;
             pJ.Enabled = enab;
             // if enab = true, it will be overridden in enable(), otherwise keep it false

@@ -178,6 +178,47 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void ANameBeginningAnotherOpensItsOwnEstimateAndAUserCannotDelete()
+        {
+            Env.Start();
+            NewEstimate("Road").Close();
+            var cp = NewEstimate("Roa");
+            Assert.Equal("Roa", GlobalClass.estName);
+            Assert.Equal("Roa", Env.Scalar(GlobalClass.cnEstCurrent, "Select EstName From EstNames"));
+            cp.Close();
+            string type = GlobalClass.userType;
+            GlobalClass.userType = "U";
+            try
+            {
+                cp = new frmControlPanel();
+                cp.Show();
+                Assert.Equal("Roa", GlobalClass.estName);
+                Assert.False(Field<ToolStripButton>(cp, "bDelete").Enabled);
+                cp.Close();
+            }
+            finally
+            {
+                GlobalClass.userType = type;
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNoEstimateIsReportedAndTheListStays()
+        {
+            Env.Start();
+            var cp = NewEstimate("Road");
+            File.WriteAllText(GlobalClass.EstPath.Replace('\\', '/') + "/Notes", "not an estimate");
+            Call(cp, "loadLvw");
+            Env.Messages.Clear();
+            var list = Field<ListView>(cp, "listView1");
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == "Notes").Selected = true;
+            Env.Pump();
+            Assert.StartsWith("openSelectedEst: ", Env.Messages.Last());
+            Assert.True(list.Visible);
+            cp.Close();
+        }
+
+        [Fact]
         public void ReportButtonShowsTheEstimateReport()
         {
             Env.Start();
