@@ -1,8 +1,8 @@
 /*
  * Builds an estimate's materials list for the current SubID. doML runs CopyMat, which, for each
  * distinct DBID among the estimate items with GorI = 5, copies into tableMaterials every material
- * the analysis rows reference from the master Materials table, then adds one heading row per Cat1
- * code; afterwards doML empties tableMatItems. MatExists guards both kinds of insert, so repeated
+ * the analysis rows reference from that DBID's master Materials table, then adds one heading row
+ * per Cat1 code; afterwards doML empties tableMatItems. MatExists guards both kinds of insert, so repeated
  * passes never add the same MatId twice within a SubID. All work goes through the shared
  * GlobalClass connections and table names, and failures are shown in a message box rather than
  * thrown to the caller. doMatTypefor is a separate public step that settles Type 0 rows.
@@ -43,13 +43,14 @@ namespace Esta12
                 scmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
                 SqlCeDataReader drd = scmd.ExecuteReader(); scmd.Dispose();
 
-                // Each distinct DBID triggers a full pass of CopyMaterials and MaterialHeads for
-                // the same SubID, and later passes add nothing that MatExists already finds.
+                // Each distinct DBID triggers a full pass of CopyMaterials, from that DBID's
+                // master materials, and MaterialHeads for the same SubID; later passes add
+                // nothing that MatExists already finds.
                 while (drd.Read())
                 {
 
                     string DB = drd["DBID"].ToString();
-                    CopyMaterials();
+                    CopyMaterials(DB);
                     MaterialHeads();
                 }
                 drd.Close();
@@ -59,7 +60,7 @@ namespace Esta12
                 MessageBox.Show(ex.Message, "CopyMat");
             }
         }
-        private void CopyMaterials()
+        private void CopyMaterials(string DB)
         {
             try
             {
@@ -84,7 +85,7 @@ namespace Esta12
                     // duplicate rows.
                     if (!MatExists(MatID))
                     {
-                        addMaterial(MatID);
+                        addMaterial(MatID, DB);
                     }
 
                 }
@@ -96,7 +97,7 @@ namespace Esta12
                 MessageBox.Show(ex.Message, "CopyMaterials");
             }
         }
-        private void addMaterial(string MatID)
+        private void addMaterial(string MatID, string DB)
         {
             try
             {
@@ -112,9 +113,9 @@ namespace Esta12
                 DataSet dsaTab = new DataSet();
                 daTab.Fill(dsaTab, GlobalClass.tableMaterials);
 
-                // Reads the master table for the current GlobalClass.DBID; if the MatID is not
-                // there, no row is added and Update has nothing to send.
-                ssql = "Select * From Materials" + GlobalClass.DBID + " Where MatID = @MatID";
+                // Reads the master table of the DBID given; if the MatID is not there, no row is
+                // added and Update has nothing to send.
+                ssql = "Select * From Materials" + DB + " Where MatID = @MatID";
                 SqlCeCommand scmd = new SqlCeCommand(ssql, GlobalClass.cnMaster);
                 scmd.Parameters.AddWithValue("SubID", GlobalClass.subID);
                 scmd.Parameters.AddWithValue("MatID", MatID);

@@ -1570,6 +1570,7 @@ namespace Esta12
                     G27 = Convert.ToDecimal("0" + dr["Misc2Text1"].ToString());
                     G28 = Convert.ToDecimal("0" + dr["Misc2Text2"].ToString());
                     G24 = Convert.ToDecimal("0" + dr["Misc2Text4"].ToString());
+                    C_I = Convert.ToDecimal("0" + dr["Misc2Text3"].ToString());
                     G32 = Convert.ToDecimal("0" + dr["Misc3Text2"].ToString());
                     G33 = Convert.ToDecimal("0" + dr["Misc3Text3"].ToString());
                     G34 = Convert.ToDecimal("0" + dr["Misc3Text4"].ToString());

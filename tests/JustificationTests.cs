@@ -378,6 +378,23 @@ namespace Esta12.Tests
             f.Close();
         }
 
+        [Fact]
+        public void EachItemTakesItsMaterialsFromItsOwnSchedule()
+        {
+            Est("2.1");
+            // A second schedule, whose materials alone hold quarry dust, and an item of it.
+            Env.Scalar(GlobalClass.cnMaster, "Create Table MaterialsC2099 As Select * From MaterialsC2012");
+            Env.Scalar(GlobalClass.cnMaster, "Insert Into MaterialsC2099 (DBID, MatId, MatName, NUnit, Unit, Price, NAUnit, ForPurchase, Type, SRItem, Cat) " +
+                "Values ('C2099', '0909', 'Quarry dust', 1, 'cum', 800, 1, 0, 5, 1, '5')");
+            Env.Scalar(GlobalClass.cnEstCurrent, "Insert Into EstItems (SubID, DBID, ItemId, GorI, Occurs, Analysis) Values (1, 'C2099', '9.1', 5, 1, 1)");
+            Env.Scalar(GlobalClass.cnEstCurrent, "Insert Into EstAnalysis (SubID, Occurs, DBID, ItemId, SrNo, MatDesc, MatId, OffSetNo, Qty, Round5, AnalysisLevel) " +
+                "Values (1, 1, 'C2099', '9.1', 1, 'Quarry dust', '0909', 5, 1, 0, 1)");
+            Copy();
+            Assert.Equal(800m, Mat("0909", "OriginalPrice"));
+            Assert.Equal(500m, Mat("0202", "OriginalPrice"));
+            Assert.Empty(Env.Messages);
+        }
+
         static string Xls(params object[][] rows)
         {
             var wb = new HSSFWorkbook();
@@ -479,6 +496,27 @@ namespace Esta12.Tests
             // Per unit of 10, rounded to 5 paise: 348.273 gives 348.25.
             Assert.Equal(348.27m, Total(9));
             Assert.Equal(348.25m, Price("9.1"));
+            Assert.Empty(Env.Messages);
+        }
+
+        [Fact]
+        public void CostIndexRowsApplyTheFormsCostIndexToTheNonMRItems()
+        {
+            Est("2.1");
+            Env.Scalar(GlobalClass.cnEstCurrent, "Update Forms Set Misc2Text3 = 10");
+            Post(new object[] { 5, 2, 450, null, null },      // material 900 and labour 1500: MR items
+                 new object[] { 2, 3, 500, null, null },
+                 new object[] { 12, null, null, "10", null }, // 150, not an MR item
+                 new object[] { 100, null, null, null, null },
+                 new object[] { 103, null, null, null, null },
+                 new object[] { 104, null, null, null, null },
+                 new object[] { 105, null, null, null, null },
+                 new object[] { 300, null, null, null, null },
+                 new object[] { 600, null, null, null, null });
+            // 10 % of 150, added to 2550.
+            Assert.Equal(15m, Total(6));
+            Assert.Equal(2565m, Total(7));
+            Assert.Equal("Cost index @10.00% on non-MR Items", Env.Scalar(GlobalClass.cnEstCurrent, "Select MatDesc From EstAnalysis Where ItemId = '9.1' And SrNo = 6"));
             Assert.Empty(Env.Messages);
         }
 
