@@ -229,7 +229,7 @@ namespace Esta12 {
                 // Turns a percentage into a multiplier, for example 5 gives 1.05 and -7.5 gives
                 // 0.925.
                 Perc = (100 + Perc) / 100;
-                updateLowestRateByPerc(Perc);
+                doMakeAgreedRatebyPerc(Perc);
             } catch (Exception ex) {
                 MessageBox.Show(ex.Message, "getContrPercRates");
             }

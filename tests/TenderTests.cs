@@ -307,6 +307,21 @@ namespace Esta12.Tests
         }
 
         [Fact]
+        public void LowestQuotedOnAPercentageBidScalesTheRatesByTheBid()
+        {
+            PercentBids("PercLowest");
+            GlobalClass.basedOn = "A";
+            new cLowestQuoted().doUpdateLowest();
+            // Delta Traders, 3% below: 351.93 x 0.97 = 341.37, against the justified rate.
+            DataRow item = Rows("Select QuotPrice, AgreedPrice, JustPrice, AhrAlrJustRate, L1Rate From EstItems Where ItemId = '2.1'").Rows[0];
+            decimal just = Convert.ToDecimal(item["JustPrice"]);
+            Assert.Equal(new[] { 341.37m, 341.37m, just }, new[] { "QuotPrice", "AgreedPrice", "AhrAlrJustRate" }.Select(c => Convert.ToDecimal(item[c])));
+            Assert.Equal(Math.Round((341.37m - just) * 100 / just, 2), Convert.ToDecimal(item["L1Rate"]));
+            Assert.Equal("Delta Traders", new cLowestQuoted().getTName());
+            Assert.Empty(Env.Messages);
+        }
+
+        [Fact]
         public void PercentageAgencyGetsRatesByItsPercentage()
         {
             PercentBids("PercAgree");
