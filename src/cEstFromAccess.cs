@@ -781,17 +781,16 @@ namespace Esta12
                     // as 30. The rules below then replace it where they match.
                     cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = OffsetNo*10";
                     cmd.ExecuteNonQuery();
-                    // The type lookups always read EstMaterials, not GlobalClass.tableMaterials,
-                    // so in the substituted and extra passes types are taken from the estimate
-                    // materials. If one MatID has rows of several types, the last matching
+                    // The type lookups read GlobalClass.tableMaterials, the materials of the
+                    // current pass. If one MatID has rows of several types, the last matching
                     // statement here wins.
-                    cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = 5 Where MatID In (Select MatID From EstMaterials Where type = 5)";
+                    cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = 5 Where MatID In (Select MatID From " + GlobalClass.tableMaterials + " Where type = 5)";
                     cmd.ExecuteNonQuery();
-                    cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = 1 Where MatID In (Select MatID From EstMaterials Where type = 1)";
+                    cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = 1 Where MatID In (Select MatID From " + GlobalClass.tableMaterials + " Where type = 1)";
                     cmd.ExecuteNonQuery();
-                    cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = 2 Where MatID In (Select MatID From EstMaterials Where type = 2)";
+                    cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = 2 Where MatID In (Select MatID From " + GlobalClass.tableMaterials + " Where type = 2)";
                     cmd.ExecuteNonQuery();
-                    cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = 4 Where MatID In (Select MatID From EstMaterials Where type = 4)";
+                    cmd.CommandText = "Update " + GlobalClass.tableAnalysis + " Set OffsetNo = 4 Where MatID In (Select MatID From " + GlobalClass.tableMaterials + " Where type = 4)";
                     cmd.ExecuteNonQuery();
                     // Any MatID containing a dot, including codes produced by updateItemIdSubAnal,
                     // gets 20. This overrides the type-based values set above.
