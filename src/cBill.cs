@@ -775,8 +775,8 @@ namespace Esta12
                 cmd.Parameters.AddWithValue("BillNo", GlobalClass.subID);
                 SqlCeDataAdapter da = new SqlCeDataAdapter(cmd);
                 SqlCeCommandBuilder cb = new SqlCeCommandBuilder(da);
-                // Fill adds to the table in the shared dsDest, and updateBillAmount1 walks every
-                // row that dsDest holds at that moment.
+                // dsDest is emptied first, so updateBillAmount1 walks only the rows just read.
+                dsDest.Clear();
                 da.Fill(dsDest, "BillsItems");
                 updateBillAmount1();
                 da.Update(dsDest, "BillsItems");
@@ -789,9 +789,9 @@ namespace Esta12
             
         }
         /// <summary>
-        /// Shared work set for updateBillAmount and updateBillAmountAll. Each fills it with
-        /// BillsItems rows, updateBillAmount1 edits them in place, and the caller's adapter then
-        /// saves the changes.
+        /// Shared work set for updateBillAmount and updateBillAmountAll. Each empties it and fills
+        /// it with BillsItems rows, updateBillAmount1 edits them in place, and the caller's adapter
+        /// then saves the changes.
         /// </summary>
         private DataSet dsDest = new DataSet();
         /// <summary>
@@ -807,6 +807,7 @@ namespace Esta12
                 cmd.Parameters.AddWithValue("ID", rID);
                 SqlCeDataAdapter da = new SqlCeDataAdapter(cmd);
                 SqlCeCommandBuilder cb = new SqlCeCommandBuilder(da);
+                dsDest.Clear();
                 da.Fill(dsDest, "BillsItems");
                 updateBillAmount1();
                 da.Update(dsDest, "BillsItems");

@@ -349,8 +349,7 @@ namespace Esta12
 		/// <summary>
 		/// Rounds the Qty of every materials row, in all SubIDs, to four decimals through a
 		/// DataSet. The command builder derives the UPDATE from this SELECT, which needs ID to be a
-		/// primary or unique key. A null Qty makes Convert.ToDecimal throw, and the rethrow ends
-		/// doMat_Lab before pricing and totals run.
+		/// primary or unique key. A null Qty is left as it is.
 		/// </summary>
 		private void RoundMatLabQty()
 		{
@@ -364,6 +363,7 @@ namespace Esta12
 				myAdapter.Fill(myDS, GlobalClass.tableMaterials);
 				foreach (DataRow myDR in myDS.Tables[0].Rows)
 				{
+					if (myDR["Qty"].Equals(DBNull.Value)) continue;
 					decimal tQty;
 					tQty = Convert.ToDecimal(	myDR["Qty"]);
 					tQty = Math.Round(tQty,4);

@@ -207,8 +207,7 @@ namespace Esta12
                 cmdFND1.Parameters.AddWithValue("ItemID", ItemID);
                 SqlCeDataReader rdrFND1;
                 rdrFND1 = cmdFND1.ExecuteReader();
-                // One command object is used both to read and to update. Its CommandText and
-                // parameters are replaced for the update while the reader stays open.
+                // The update runs on a command of its own while the reader stays open.
                 while (rdrFND1.Read())
                 {
                     sItem = rdrFND1["ItemId"].ToString();
@@ -220,11 +219,11 @@ namespace Esta12
                     // The update is not limited to the OffsetNo 400 row. Every row of the item
                     // receives the same NaUnit.
                     SQLStrF1 = "Update Analysis" + DBID + " Set NaUnit = @NaUnit Where ItemId = @ItemID";
-                    cmdFND1.CommandText = SQLStrF1;
-                    cmdFND1.Parameters.Clear();
-                    cmdFND1.Parameters.AddWithValue("NaUnit", NewNaUnit);
-                    cmdFND1.Parameters.AddWithValue("ItemID", sItem);
-                    cmdFND1.ExecuteNonQuery();
+                    SqlCeCommand cmdUpd = new SqlCeCommand(SQLStrF1, GlobalClass.cnMaster);
+                    cmdUpd.Parameters.AddWithValue("NaUnit", NewNaUnit);
+                    cmdUpd.Parameters.AddWithValue("ItemID", sItem);
+                    cmdUpd.ExecuteNonQuery();
+                    cmdUpd.Dispose();
 
                 }
                 rdrFND1.Close();

@@ -182,7 +182,7 @@ namespace Esta12
             // BaseDirectory ends with a path separator, so this gives <base>\Word\DorrotraAward.doc
             // beside the executable, whatever the current working directory is.
             templateName = AppDomain.CurrentDomain.BaseDirectory.ToString() + templateName;
-            Microsoft.Office.Interop.Word.Document oWordDoc = new Microsoft.Office.Interop.Word.DocumentClass();
+            Microsoft.Office.Interop.Word.Document oWordDoc;
 
             if (fillValues)
             {
