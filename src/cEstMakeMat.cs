@@ -2,8 +2,8 @@
  * Builds an estimate's materials list for the current SubID. doML runs CopyMat, which, for each
  * distinct DBID among the estimate items with GorI = 5, copies into tableMaterials every material
  * the analysis rows reference from that DBID's master Materials table, then adds one heading row
- * per Cat1 code; afterwards doML empties tableMatItems. MatExists guards both kinds of insert, so repeated
- * passes never add the same MatId twice within a SubID. All work goes through the shared
+ * per Cat1 code; afterwards doML empties tableMatItems. MatExists guards both kinds of insert, so
+ * repeated passes never add the same MatId twice within a SubID. All work goes through the shared
  * GlobalClass connections and table names, and failures are shown in a message box rather than
  * thrown to the caller. doMatTypefor is a separate public step that settles Type 0 rows.
  */
